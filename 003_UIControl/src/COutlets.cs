@@ -1,0 +1,52 @@
+using System;
+using System.Runtime.ExceptionServices;
+
+
+namespace UIControl
+{
+    public class COutlets : IDisposable
+    {
+        private CInitComms initComms;
+
+        public COutlets()
+        {
+            // Shares the single CInitComms instance; Initialize runs on it once per wrapper
+            // constructed.
+            initComms = CInitComms.GetHandle();
+            initComms.Initialize();
+        }
+
+        private void OnDispose()
+        {
+            OnFinalize();
+        }
+
+        /// <summary>
+        /// Empty, so disposing this wrapper leaves the shared connection open; CUIControl closes
+        /// it.
+        /// </summary>
+        private void OnFinalize()
+        {
+        }
+
+        //https://msdn.microsoft.com/en-us/library/ms229042.aspx
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose(bool disposed)
+        {
+            if (disposed)
+            {
+                OnDispose();
+            }
+            else
+            {
+                OnFinalize();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}
