@@ -1,0 +1,13 @@
+#!/usr/bin/env bash
+# Builds every part into bin/ and runs all tests under mono; the last line reads "N passed, N failed".
+set -u
+cd "$(dirname "$0")"
+dotnet build PowerChute.slnx -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
+runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+export MONO_IOMAP=all
+xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -xml bin/results.xml
+status=$?
+passed=$(grep -o ' passed="[0-9]*"' bin/results.xml 2>/dev/null | head -1 | grep -o '[0-9]*')
+failed=$(grep -o ' failed="[0-9]*"' bin/results.xml 2>/dev/null | head -1 | grep -o '[0-9]*')
+echo "${passed:-0} passed, ${failed:-1} failed"
+exit $status
