@@ -4,10 +4,18 @@ set -u
 cd "$(dirname "$0")"
 dotnet build PowerChute.slnx -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+
+# The tests run on a fresh registry folder and a fresh simulated UPS, with the command stand-ins on PATH.
+work=$(mktemp -d)
 export MONO_IOMAP=all
+export MONO_REGISTRY_PATH="$work/registry"
+export UPS_STATE_FILE="$work/ups/ups.state"
+export PATH="$PWD/stubs/bin:$PATH"
+
 xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -xml bin/results.xml
 status=$?
 passed=$(grep -o ' passed="[0-9]*"' bin/results.xml 2>/dev/null | head -1 | grep -o '[0-9]*')
 failed=$(grep -o ' failed="[0-9]*"' bin/results.xml 2>/dev/null | head -1 | grep -o '[0-9]*')
+rm -rf "$work"
 echo "${passed:-0} passed, ${failed:-1} failed"
 exit $status
