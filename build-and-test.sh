@@ -5,6 +5,12 @@ cd "$(dirname "$0")"
 dotnet build PowerChute.slnx -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 
+# The C stand-ins for the native DLLs and the tray program go beside the exes.
+for lib in drvutil ntutil PerformanceMonitor winapi; do
+    gcc -shared -fPIC -O2 -Wall -o "bin/lib$lib.so" "stubs/native/$lib.c" || { echo "0 passed, 1 failed"; exit 1; }
+done
+gcc -O2 -Wall -o bin/apcsystray.exe stubs/native/apcsystray.c || { echo "0 passed, 1 failed"; exit 1; }
+
 # The tests run on a fresh registry folder and a fresh simulated UPS, with the command stand-ins on PATH.
 work=$(mktemp -d)
 export MONO_IOMAP=all

@@ -116,7 +116,8 @@ namespace BelraRix
          //Launch the browser;
          try
          {
-            System.Diagnostics.Process.Start(updateUrl.Trim());
+            // Mono does not hand a URL to the desktop's opener itself, so xdg-open is run directly.
+            System.Diagnostics.Process.Start("xdg-open", updateUrl.Trim());
          }
          catch (Win32Exception)
          {

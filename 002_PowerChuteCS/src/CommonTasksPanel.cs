@@ -111,7 +111,7 @@ namespace PowerChuteCS
 
         private void CTSOptionsLabel_Click(object sender, EventArgs e)
         {
-            runtimeObj1 = new RuntimePanel();
+            MainFrame.GetMainFrameInstance(null).ShowScreen(UIHelper.DALDARA_RUNTIME_SCREEN);
         }
 
         private void CTSProblemLabel_Click(object sender, EventArgs e)

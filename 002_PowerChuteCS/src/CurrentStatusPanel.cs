@@ -11,7 +11,6 @@ using System.Resources;
 using System.Security.Principal;
 using System.Globalization;
 using UIControl;
-using PowerChute;
 using PowerChuteCS.Properties;
 using Microsoft.Win32;
 using Microsoft.VisualBasic.ApplicationServices;

@@ -6,7 +6,6 @@ using System.Resources;
 using DALDARA.EnergyUsageManager;
 using System.Globalization;
 using Microsoft.Win32;
-using DALDARA.UIControlsLibrary;
 
 namespace PowerChuteCS
 {

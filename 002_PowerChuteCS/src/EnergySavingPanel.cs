@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using UIControlDotNet;
 using System.Resources;
 using WebserverRequest;
 using System.Threading;
@@ -60,6 +59,12 @@ namespace PowerChuteCS
         /// been focused.
         /// </summary>
         bool turnOffOrTurnOnValidate = true;
+
+        /// <summary>
+        /// The profiles in the order of the profile combo's items, as PreviousProfileInfo stores
+        /// them; Disableless is energy management switched off, which has no item.
+        /// </summary>
+        enum EnergySavingProfiles { Default = UIHelper.DEFAULT_ENERGY_MANAGEMENT, Max = UIHelper.MAXIMUM_ENERGY_MANAGEMENT, Min = UIHelper.MINIMUM_ENERGY_MANAGEMENT, Custom = UIHelper.CUSTOM_PROFILE, Disableless = UIHelper.NO_SAVING_PROFILE };
 
         //Variables related to Green Mode Type One
         enum greenModeOneThresholdValues { TEN = 10, TWENTY_FIVE = 25, SIXTY = 60 };

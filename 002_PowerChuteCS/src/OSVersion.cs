@@ -1,7 +1,6 @@
 using System;
 using System.Management;
 using PowerChuteCS;
-using System.Management.Instrumentation;
 
 namespace PowerChuteCS
 {

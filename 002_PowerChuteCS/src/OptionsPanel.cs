@@ -1,4 +1,3 @@
-using PCPELogger;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -14,6 +14,45 @@ using UIControl;
 
 namespace PowerChuteCS
 {
+    /// <summary>
+    /// Filled by the native GetEventDetails for the chosen period: switches to battery per cause
+    /// and the managed shutdowns, sequential ints in this exact order.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct Event_Count
+    {
+        public int m_blackout;
+        public int m_highVolt;
+        public int m_lowVolt;
+        public int m_sensitivity;
+        public int m_total_managed_shutdown;
+    }
+
+    /// <summary>
+    /// Filled by the native GetEventDetails: the time on battery per cause, split into days, hours,
+    /// minutes and seconds, sequential ints in this exact order.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct Event_Time
+    {
+        public int m_blackout_days;
+        public int m_blackout_hours;
+        public int m_blackout_mins;
+        public int m_blackout_sec;
+        public int m_highvolt_days;
+        public int m_highvolt_hours;
+        public int m_highvolt_mins;
+        public int m_highvolt_sec;
+        public int m_lowvolt_days;
+        public int m_lowvolt_hours;
+        public int m_lowvolt_mins;
+        public int m_lowvolt_sec;
+        public int m_sensitivity_days;
+        public int m_sensitivity_hours;
+        public int m_sensitivity_mins;
+        public int m_sensitivity_sec;
+    }
+
 	public partial class PerformancePanel : UserControl
     {
         /// <summary>

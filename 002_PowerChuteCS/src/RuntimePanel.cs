@@ -611,7 +611,7 @@ namespace PowerChuteCS
         {
             DialogResult result = DialogResult.Cancel;
 
-            PowerChuteCS.EnableHibernation hibernationForm = new PowerChuteCS.EnableHibernation();
+            EnableHibernation hibernationForm = new EnableHibernation();
             hibernationForm.StartPosition = FormStartPosition.CenterParent;
             hibernationForm.SetResourceManagerHandle(runtime_resourcemanager);
             hibernationForm.UpdateUI();                

@@ -12,6 +12,17 @@ using System.Threading;
 using WebserverRequest;
 namespace PowerChuteCS
 {
+    /// <summary>
+    /// What the self-test screen shows: the stored result, a timeout, or a result just reported.
+    /// </summary>
+    public enum selfTestStatus
+    {
+        NotRecorded,
+        LostComm,
+        Failed,
+        Passed
+    }
+
     public partial class SelfTestPanel : UserControl
     {
         /// <summary>

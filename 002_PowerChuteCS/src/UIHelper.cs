@@ -9,9 +9,7 @@ namespace PowerChuteCS
     using System.Timers;
     using System.Windows.Forms;
     using System.Windows;
-    using DALDARA.EnergyUsageReportManager;
     using DALDARA.PCPELogger;
-    using DALDARA.PCPEUILib;
 
     #endregion
 
@@ -443,7 +441,7 @@ namespace PowerChuteCS
             else
             {
                 //file not present in install folder
-                PowerChuteCS.UIHelper.logger.LogInformation("UIHelper", "IsLogoDisplayed", "PCPE_Configuration.dat file is not in the installer folder. The file might get corrupted");
+                UIHelper.logger.LogInformation("UIHelper", "IsLogoDisplayed", "PCPE_Configuration.dat file is not in the installer folder. The file might get corrupted");
             }
             return isDisplayed;
         }

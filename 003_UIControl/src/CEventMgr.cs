@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
 
 
 namespace UIControl
@@ -106,6 +107,111 @@ namespace UIControl
                 result = true;
             }
             return result;
+        }
+
+        // Indexed by the device's event codes (CEvents).
+        private static readonly string[] eventNames =
+        {
+            "", "LostUtlPwr", "GainedUtlPwr", "BattDisconnected", "BattConnected", "LostComm", "GainedComm",
+            "OnOverload", "OffOverload", "GreenModeOn", "GreenModeOff", "SelfTestPassed", "SelfTestFailed"
+        };
+
+        [DllImport("libc")]
+        private static extern uint geteuid();
+
+        /// <summary>
+        /// Appends to the caller's list, without clearing it, the names of the events that
+        /// happened since the last call.
+        /// </summary>
+        public unsafe void GetEvents(ArrayList list)
+        {
+            Module1.PollEvents(initComms.eventGen, initComms.events);
+            for (int i = 0; i < initComms.events->count; i++)
+            {
+                list.Add(eventNames[initComms.events->codes[i]]);
+            }
+        }
+
+        public bool BatteryNeedsReplacement()
+        {
+            return initComms.GetValue("battery_present") == 1 && initComms.GetValue("battery_ok") == 0;
+        }
+
+        public bool ChargeFailure()
+        {
+            return initComms.GetValue("charge_failure") == 1;
+        }
+
+        public bool InternalCommsFault()
+        {
+            return initComms.GetValue("internal_fault") == 1;
+        }
+
+        public unsafe int IsWorkerProcessRunning()
+        {
+            return Module1.IsWorkerProcessRunning(initComms.eventGen);
+        }
+
+        /// <summary>
+        /// True when the battery has no runtime left.
+        /// </summary>
+        public bool IsRuntimeToEmpty()
+        {
+            return initComms.GetValue("runtime") == 0;
+        }
+
+        public bool IsOverloaded()
+        {
+            return initComms.GetValue("overload") == 1;
+        }
+
+        /// <summary>
+        /// Returns at once; the result comes later as a SelfTestPassed or SelfTestFailed event.
+        /// </summary>
+        public unsafe void TriggerSelfTest()
+        {
+            Module1.TriggerSelfTest(initComms.eventGen);
+        }
+
+        /// <summary>
+        /// Runtime on battery in seconds.
+        /// </summary>
+        public double GetRemainingBatteryTime()
+        {
+            return initComms.GetValue("runtime");
+        }
+
+        public unsafe void SetBatteryReplacedDateNow()
+        {
+            Module1.SetBatteryReplacedDateNow(initComms.eventGen);
+        }
+
+        private bool IsHighTransfer()
+        {
+            return initComms.GetValue("feature_high_transfer") == 1;
+        }
+
+        private bool IsConfigActivePower()
+        {
+            return initComms.GetValue("feature_config_active_power") == 1;
+        }
+
+        private bool IsOutletDelaySupported()
+        {
+            return initComms.GetValue("feature_outlet_delay") == 1;
+        }
+
+        private bool IsGreenUPS()
+        {
+            return initComms.GetValue("feature_green") == 1;
+        }
+
+        /// <summary>
+        /// 1 when the process runs with administrator rights (effective user root), else 0.
+        /// </summary>
+        private int IsUserAdmin()
+        {
+            return geteuid() == 0 ? 1 : 0;
         }
     }
 }

@@ -48,5 +48,29 @@ namespace UIControl
             Dispose(true);
             GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// Delay in seconds of outlet group 1, 2 or 3; -1 for a group the UPS lacks.
+        /// </summary>
+        public double GetOutletDelay(int outletNum)
+        {
+            if (outletNum < 1 || outletNum > 3)
+            {
+                return -1;
+            }
+            return initComms.GetValue("outlet" + outletNum + "_delay");
+        }
+
+        /// <summary>
+        /// Returns 1 when set, 0 for a group the UPS lacks or a negative delay.
+        /// </summary>
+        public int SetOutletDelay(int outletNum, double delay)
+        {
+            if (delay < 0 || GetOutletDelay(outletNum) < 0)
+            {
+                return 0;
+            }
+            return initComms.SetValue("outlet" + outletNum + "_delay", delay) ? 1 : 0;
+        }
     }
 }

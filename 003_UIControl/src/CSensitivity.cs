@@ -48,6 +48,19 @@ namespace UIControl
             Dispose(true);
             GC.SuppressFinalize(this);
         }
+
+        public double GetSensitivity()
+        {
+            return initComms.GetValue("sensitivity");
+        }
+
+        /// <summary>
+        /// Returns 1 when the device took the value, 0 when it is out of range or not connected.
+        /// </summary>
+        public int SetSensitivity(double sensitivity)
+        {
+            return initComms.SetValue("sensitivity", sensitivity) ? 1 : 0;
+        }
     }
 
 }

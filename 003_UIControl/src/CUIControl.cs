@@ -106,6 +106,28 @@ namespace UIControl
             return sensitivity.SetSensitivity(trans_sensitivity);
         }
 
+        /// <summary>
+        /// These two fill the caller's object.
+        /// </summary>
+        public void GetCurrentStatus(MGD_CurrStatus_Params MGDCurrStatusParams)
+        {
+            currStatus.GetCurrentStatus(MGDCurrStatusParams);
+        }
+
+        public void GetVoltageParams(MGD_Voltage_Params MGDVoltageParams)
+        {
+            voltage.GetVoltageParams(MGDVoltageParams);
+        }
+
+        /// <summary>
+        /// Sets the upper and lower transfer points in volts, both or neither: 1 when set, 0 when
+        /// one is out of its range or the UPS is not connected.
+        /// </summary>
+        public int SetTransferVoltages(double high_voltage, double low_voltage)
+        {
+            return voltage.SetTransferVoltages(high_voltage, low_voltage);
+        }
+
         public void MGDGetEvents(ArrayList MGDList)
         {
             events.GetEvents(MGDList);

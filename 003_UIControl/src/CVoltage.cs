@@ -52,5 +52,37 @@ namespace UIControl
             Dispose(true);
             GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// Fills the caller's object with the transfer points, their allowed ranges, the nominal
+        /// and the input voltage.
+        /// </summary>
+        public void GetVoltageParams(MGD_Voltage_Params voltageParams)
+        {
+            voltageParams.m_high_voltage = initComms.GetValue("high_transfer");
+            voltageParams.m_min_high_voltage = initComms.GetValue("high_transfer_min");
+            voltageParams.m_max_high_voltage = initComms.GetValue("high_transfer_max");
+            voltageParams.m_low_voltage = initComms.GetValue("low_transfer");
+            voltageParams.m_min_low_voltage = initComms.GetValue("low_transfer_min");
+            voltageParams.m_max_low_voltage = initComms.GetValue("low_transfer_max");
+            voltageParams.m_config_voltage = initComms.GetValue("nominal_voltage");
+            voltageParams.m_input_voltage = initComms.GetValue("input_voltage");
+        }
+
+        /// <summary>
+        /// Sets the upper and lower transfer points together: returns 1, or 0 with neither changed
+        /// when one lies outside its range.
+        /// </summary>
+        public int SetTransferVoltages(double highVoltage, double lowVoltage)
+        {
+            MGD_Voltage_Params limits = new MGD_Voltage_Params();
+            GetVoltageParams(limits);
+            if (highVoltage < limits.m_min_high_voltage || highVoltage > limits.m_max_high_voltage
+                || lowVoltage < limits.m_min_low_voltage || lowVoltage > limits.m_max_low_voltage)
+            {
+                return 0;
+            }
+            return initComms.SetValue("high_transfer", highVoltage) && initComms.SetValue("low_transfer", lowVoltage) ? 1 : 0;
+        }
     }
 }
