@@ -10,6 +10,9 @@ for lib in drvutil ntutil PerformanceMonitor winapi; do
     gcc -shared -fPIC -O2 -Wall -o "bin/lib$lib.so" "stubs/native/$lib.c" || { echo "0 passed, 1 failed"; exit 1; }
 done
 gcc -O2 -Wall -o bin/apcsystray.exe stubs/native/apcsystray.c || { echo "0 passed, 1 failed"; exit 1; }
+# bin/PowerChute is mono under the program's name: PowerChute.exe started with it shows to other
+# processes as PowerChute, as on Windows (a second start, ValidateUPS CLOSE look for that name).
+cp "$(readlink -f "$(command -v mono)")" bin/PowerChute
 
 # The tests run on a fresh registry folder and a fresh simulated UPS, with the command stand-ins on PATH.
 work=$(mktemp -d)

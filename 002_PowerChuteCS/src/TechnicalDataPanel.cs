@@ -328,10 +328,10 @@ namespace PowerChuteCS
         /// </summary>
         public struct SelfTestData
         {
-            public int m_result; /*Self Test Result*/
-            public int m_selfTest_Day; /*Day*/
-            public int m_selfTest_month; /*Month*/
             public int m_selftest_year; /*Year*/
+            public int m_selfTest_month; /*Month*/
+            public int m_selfTest_Day; /*Day*/
+            public int m_result; /*Self Test Result*/
         };
 
         [DllImport("PerformanceMonitor.dll",
