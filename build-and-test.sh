@@ -21,7 +21,8 @@ export MONO_REGISTRY_PATH="$work/registry"
 export UPS_STATE_FILE="$work/ups/ups.state"
 export PATH="$PWD/stubs/bin:$PATH"
 
-xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -xml bin/results.xml
+rm -f bin/results.xml
+timeout 1800 xvfb-run -a mono "$runner" bin/Tests.dll -noshadow -xml bin/results.xml
 status=$?
 passed=$(grep -o ' passed="[0-9]*"' bin/results.xml 2>/dev/null | head -1 | grep -o '[0-9]*')
 failed=$(grep -o ' failed="[0-9]*"' bin/results.xml 2>/dev/null | head -1 | grep -o '[0-9]*')

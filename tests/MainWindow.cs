@@ -43,6 +43,10 @@ namespace Tests
                 Thread.Sleep(100);
                 Frame = (MainFrame)typeof(MainFrame).GetField("mainFrameInstance", Members).GetValue(null);
             }
+            if (!Frame.Visible)
+            {
+                throw new InvalidOperationException("The main window did not open");
+            }
             FirstScreen = Shown();
         }
 
@@ -130,14 +134,22 @@ namespace Tests
                 ListBox list = Field<ListBox>(Frame, "navigationList");
                 list.SelectedIndex = list.Items.Cast<object>().Select(i => i.ToString().Trim()).ToList().IndexOf(entryText);
             };
+            Post(choose);
             if (dialog)
             {
-                Post(choose);
                 Dialog();
             }
             else
             {
-                Run(choose);
+                // Returns once the choice has run, or while a dialog it opened is up: a question no
+                // test asked for (unsaved changes left by a failed test) is answered No and fails.
+                Run(delegate { });
+                Form question = Get(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Frame && f.Visible));
+                if (question != null)
+                {
+                    Answer("No");
+                    throw new InvalidOperationException("A dialog opened when " + entryText + " was chosen");
+                }
             }
             return Shown();
         }

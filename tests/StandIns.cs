@@ -47,16 +47,15 @@ namespace Tests
             {
                 XmlDocument values = new XmlDocument();
                 values.Load(file);
-                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Path.GetDirectoryName(file).Substring(seed.Length + 1).Replace('/', '\\')))
+                // Left open: under Mono, closing a key cuts off the running program's handles to it.
+                RegistryKey key = Registry.LocalMachine.CreateSubKey(Path.GetDirectoryName(file).Substring(seed.Length + 1).Replace('/', '\\'));
+                foreach (string name in key.GetValueNames())
                 {
-                    foreach (string name in key.GetValueNames())
-                    {
-                        key.DeleteValue(name);
-                    }
-                    foreach (XmlElement value in values.SelectNodes("/values/value"))
-                    {
-                        key.SetValue(value.GetAttribute("name"), value.GetAttribute("type") == "int" ? (object)int.Parse(value.InnerText) : value.InnerText);
-                    }
+                    key.DeleteValue(name);
+                }
+                foreach (XmlElement value in values.SelectNodes("/values/value"))
+                {
+                    key.SetValue(value.GetAttribute("name"), value.GetAttribute("type") == "int" ? (object)int.Parse(value.InnerText) : value.InnerText);
                 }
             }
             if (Directory.Exists(InstallPath))

@@ -405,9 +405,9 @@ namespace PowerChuteCS
                     {
                         return;
                     }
-                    // Process.Start with an address hands it to the shell, which opens the default
-                    // handler. A missing handler raises Win32Exception, which is logged below.
-                    Process.Start(strUrl);
+                    // xdg-open hands the address to the desktop's default handler (Mono does not do
+                    // that for a bare address). A missing opener raises Win32Exception, logged below.
+                    Process.Start("xdg-open", strUrl);
                     UIHelper.logger.LogInformation("About Panel", linkLabel, "Browser started with URL");
                 }
             }
@@ -441,10 +441,11 @@ namespace PowerChuteCS
                 // on, so further clicks cannot start a second check while one is running.
                 ASSoftUpdatesLinkLabel.Enabled = false;
                 WebRequestDelegate WebRequestMethodDelegate = new WebRequestDelegate(CheckUpdates);
-                // CheckUpdates runs on a thread-pool thread, and WebRqstFinished is called there
-                // when it returns. The delegate itself is passed as the state object so that the
+                // CheckUpdates runs on a thread-pool thread; when it returns, WebRqstFinished, which
+                // shows messages, runs on this control's thread (Mono's forms are not safe to use from
+                // other threads). The delegate itself is passed as the state object so that the
                 // callback can call EndInvoke on the same instance.
-                IAsyncResult ar = WebRequestMethodDelegate.BeginInvoke(new AsyncCallback(WebRqstFinished), WebRequestMethodDelegate);
+                IAsyncResult ar = WebRequestMethodDelegate.BeginInvoke(delegate (IAsyncResult done) { BeginInvoke(new AsyncCallback(WebRqstFinished), done); }, WebRequestMethodDelegate);
                 System.Windows.Forms.Label waitMessageLabel = new System.Windows.Forms.Label();
                 waitMessageLabel.AutoSize = false;
                 waitMessageLabel.Location = new System.Drawing.Point(10, 20);
@@ -606,7 +607,8 @@ namespace PowerChuteCS
                             if (Uri.TryCreate(resultSet[0].Trim(), UriKind.Absolute, out downloadUri)
                                 && (downloadUri.Scheme == Uri.UriSchemeHttp || downloadUri.Scheme == Uri.UriSchemeHttps))
                             {
-                                Process.Start(downloadUri.AbsoluteUri);
+                                // Mono does not hand a URL to the desktop's opener itself, so xdg-open is run directly.
+                                Process.Start("xdg-open", downloadUri.AbsoluteUri);
                             }
                             else
                             {

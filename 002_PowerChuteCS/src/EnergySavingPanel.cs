@@ -903,9 +903,9 @@ namespace PowerChuteCS
             // and checkbox handlers set.
             EnableDisableButtonsOnScreenLoad();
             UpdateRegistryWithProfileData();
-            // Here the post runs synchronously on the UI thread with a boxed int, whereas Apply
-            // posts a string from a new thread.
-            PostProfileChange((Object)(int)EnergySavingProfiles.Default);
+            // Here the post runs synchronously on the UI thread, whereas Apply posts from a new
+            // thread; the status is the same string Apply posts for the default profile, "30".
+            PostProfileChange((Object)Convert.ToString((int)EnergySavingProfiles.Default + 30));
             stateChanged = false;
         }       
        

@@ -645,6 +645,8 @@ namespace PowerChuteCS
             EnergyCostInputObj.UpdateCostInTextField();
 
             EnergyCostInputObj.ShowDialog(MainFrame.GetMainFrameInstance(null));
+            // Disposed here on the window's thread: Mono's finalizer would otherwise detach it from its owner on its own thread.
+            EnergyCostInputObj.Dispose();
         }
 
         private void CFGEUHelpPictureBox_MouseHover(object sender, EventArgs e)

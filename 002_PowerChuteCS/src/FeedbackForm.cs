@@ -352,6 +352,8 @@ namespace PowerChuteCS
                     // The wait dialog was created on the thread-pool thread. It is closed through
                     // Invoke because a control may only be touched on the thread that created it.
                     // The check is skipped when that thread has not yet assigned the field.
+                    // A post quicker than that thread would find the dialog not up yet: wait for it.
+                    while ((call_fileshow_dlg != null) && !call_fileshow_dlg.IsCompleted && ((submitFeedbackDilogForm == null) || !submitFeedbackDilogForm.IsHandleCreated)) Thread.Sleep(10);
                     if ((submitFeedbackDilogForm != null) && (cwd != null))
                         submitFeedbackDilogForm.Invoke(cwd); 
                     // Pauses so the background call can finish. EndInvoke runs only if
@@ -364,6 +366,8 @@ namespace PowerChuteCS
                     {
                         flag = false;
                         this.ShowSubmitFeedbackDialog(true);
+                        // Mono enables the windows a dialog disabled only when it is closed, not when hidden.
+                        this.Close();
                     }
                     else
                     {
@@ -392,6 +396,8 @@ namespace PowerChuteCS
         private void FireShowSubmitDialogue(WebRequest objServerRequest, Stream sout, byte[] send)
         {
             this.ShowSubmitFeedbackDialog(false);
+            // Mono leaves the dialog's synchronization context on this pool thread, where it stalls later web requests.
+            SynchronizationContext.SetSynchronizationContext(null);
             System.Threading.Thread.Sleep(500);
         }
 

@@ -207,6 +207,8 @@ namespace PowerChuteCS
             object regValue = null;
             // Rebuilt bit by bit below; a failed read keeps only the bits gathered before it.
             savedConfigurationState = 0;
+            // Opened again on each load: under Mono, closing another handle to this key invalidates this one.
+            regKey = regHandler.GetRegKeyHandle("Settings");
             if (regKey != null)
             {
                 try
@@ -899,9 +901,10 @@ namespace PowerChuteCS
             // Disabled so only one check runs at a time; WebRqstFinished turns it back on.
             btnCheckUpdates.Enabled = false;
             WebRequestDelegate webRqstDelegate = this.CheckUpdates;
-            // CheckUpdates runs on a thread pool thread and calls WebRqstFinished there when it
-            // ends. Meanwhile ShowDialog below blocks this handler until the dialog is closed.
-            IAsyncResult result = webRqstDelegate.BeginInvoke(new AsyncCallback(this.WebRqstFinished), webRqstDelegate);
+            // CheckUpdates runs on a thread pool thread; when it ends, WebRqstFinished, which shows
+            // messages, runs on this control's thread (Mono's forms are not safe to use from other
+            // threads). Meanwhile ShowDialog below blocks this handler until the dialog is closed.
+            IAsyncResult result = webRqstDelegate.BeginInvoke(delegate (IAsyncResult done) { BeginInvoke(new AsyncCallback(this.WebRqstFinished), done); }, webRqstDelegate);
             Label WaitMesgLabel;
             WaitMesgLabel = new Label();
             WaitMesgLabel.AutoSize = false;
@@ -933,7 +936,7 @@ namespace PowerChuteCS
         }
 
         /// <summary>
-        /// Runs when CheckUpdates has finished, on the thread that ran it.
+        /// Runs when CheckUpdates has finished, on this control's thread.
         /// </summary>
         private void WebRqstFinished(IAsyncResult result)
         {
@@ -972,7 +975,8 @@ namespace PowerChuteCS
                             if (Uri.TryCreate(strDownloadLink, UriKind.Absolute, out downloadUri)
                                 && (downloadUri.Scheme == Uri.UriSchemeHttp || downloadUri.Scheme == Uri.UriSchemeHttps))
                             {
-                                System.Diagnostics.Process.Start(downloadUri.AbsoluteUri);
+                                // Mono does not hand a URL to the desktop's opener itself, so xdg-open is run directly.
+                                System.Diagnostics.Process.Start("xdg-open", downloadUri.AbsoluteUri);
                             }
                             else
                             {

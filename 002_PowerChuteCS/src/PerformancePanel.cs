@@ -271,25 +271,6 @@ namespace PowerChuteCS
             }
             
             UpdateUIWithPerformanceData(lastSelectedWeek);
-
-            // managedShutdowns is changed only by the timer's read. UpdateUIWithPerformanceData
-            // above only starts the timer, so this notice reflects the read from an earlier
-            // refresh.
-            if (managedShutdowns > 0)
-            {
-                lblManagedShutdownNotice.Visible = true;
-                lblManagedShutdownNotice.Visible = true;
-                pictureBox1.Visible = true;
-                lblManagedShutdownNotice.Text = lblPerformanceSummary1;
-                // Example: with 3 shutdowns the text reads summary1 + " 3 " + summary2.
-                lblManagedShutdownNotice.Text = lblManagedShutdownNotice.Text + " " + managedShutdowns + " " + lblPerformanceSummary2;
-            }
-            else
-            {
-                lblManagedShutdownNotice.Visible = false;
-                lblManagedShutdownNotice.Visible = false;
-                pictureBox1.Visible = false;
-            }
         }
 
         /// <summary>
@@ -468,6 +449,11 @@ namespace PowerChuteCS
                 catch (Exception ex)
                 {
                     throw ex;
+                }
+                // The labels belong to the window's thread, so the fresh figures are shown there.
+                if (InvokeRequired)
+                {
+                    return (int)Invoke(new Func<int, int>(UpdateUI), 0);
                 }
             }
 
@@ -811,6 +797,23 @@ namespace PowerChuteCS
                 lblTotalOnBattery.Text = strBuilder.ToString();
             else
                 lblTotalOnBattery.Text = strNone;
+
+            // The notice follows the read it shows, as the counts above do.
+            if (managedShutdowns > 0)
+            {
+                lblManagedShutdownNotice.Visible = true;
+                lblManagedShutdownNotice.Visible = true;
+                pictureBox1.Visible = true;
+                lblManagedShutdownNotice.Text = lblPerformanceSummary1;
+                // Example: with 3 shutdowns the text reads summary1 + " 3 " + summary2.
+                lblManagedShutdownNotice.Text = lblManagedShutdownNotice.Text + " " + managedShutdowns + " " + lblPerformanceSummary2;
+            }
+            else
+            {
+                lblManagedShutdownNotice.Visible = false;
+                lblManagedShutdownNotice.Visible = false;
+                pictureBox1.Visible = false;
+            }
 
             return 0;
         }

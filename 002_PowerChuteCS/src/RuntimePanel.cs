@@ -237,6 +237,8 @@ namespace PowerChuteCS
             //BUGFIX 6413: Need to update the UI as state is unknown when panel is reloaded again
             // set the radio button as per registry
             dwObject = null;
+            // Opened again on each load: under Mono, closing another handle to this key invalidates this one.
+            regKey = regHandler.GetRegKeyHandle("Settings");
 
             if (regKey != null)
             {

@@ -240,10 +240,10 @@ namespace PowerChuteCS
                         // Power and battery changes re-check whether the button may be enabled.
                         STUpdateUI();
                     }
-                    else
+                    else if (selftestStatus.Equals("NoEvent"))
                     {
-                        // Every other status counts as one tick, including the timer's "NoEvent".
-                        // An unrecognized event name advances the count too.
+                        // The timer's "NoEvent" counts as one tick. Other UPS events (overload,
+                        // green mode) are no tick, or they would keep the button disabled.
                         progressBreak++;
                         if (progressBreak <= 10)
                         {

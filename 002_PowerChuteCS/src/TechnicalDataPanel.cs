@@ -37,6 +37,8 @@ namespace PowerChuteCS
             try
             {
                 updateRAMDiskSpace.Elapsed += new ElapsedEventHandler(tm_Elapsed);
+                // The labels belong to the window's thread, so the tick is raised there.
+                updateRAMDiskSpace.SynchronizingObject = this;
                 updateRAMDiskSpace.Enabled = true;
                 // Interval is in milliseconds and must be greater than zero, or the setter throws
                 // ArgumentException. 1 ms makes the single tick fire almost at once.

@@ -5,13 +5,14 @@
  *     yyyy-MM-dd HH:mm:ss Transfer Blackout|HighVoltage|LowVoltage|Sensitivity <seconds on battery>
  *     yyyy-MM-dd HH:mm:ss Shutdown
  * Lines starting with '#', blank lines and lines that do not read so are passed over.
+ * Whether the UPS has a self-test at all is the state file's feature_self_test.
  * Exports are cdecl, as 002_PowerChuteCS declares them; the structs are 002's, all ints laid out
  * sequentially in exactly this field order.
  */
 #include <time.h>
 #include "upsfiles.h"
 
-/* CurrentStatusPanel.cs SelfTestData; m_result 1 passed, 0 failed, 2 not recorded. */
+/* CurrentStatusPanel.cs SelfTestData; m_result 1 passed, 0 failed, 2 not recorded, 3 not supported. */
 typedef struct
 {
     int m_selftest_year;
@@ -188,15 +189,46 @@ static void last_transfer(Protect_Date *pPDate, time_t from, Event_Count *pECoun
     fclose(f);
 }
 
-/* The latest self-test's date and result; result 2 and year 0 when none is recorded. */
+/* The state file's feature_self_test; a missing file or key counts as 1, the UPS's default. */
+static int self_test_supported(void)
+{
+    char path[4096];
+    char line[256];
+    FILE *f;
+    int supported = 1;
+
+    ups_file(path, sizeof(path), NULL);
+    f = fopen(path, "r");
+    if (f != NULL)
+    {
+        while (fgets(line, sizeof(line), f) != NULL)
+        {
+            if (strncmp(line, "feature_self_test=", 18) == 0)
+            {
+                supported = atoi(line + 18) != 0;
+            }
+        }
+        fclose(f);
+    }
+    return supported;
+}
+
+/* The latest self-test's date and result; result 2 and year 0 when none is recorded, result 3 and
+   year 0 when the UPS has no self-test. */
 void GetSelfTestData(SelfTestData *pSTData)
 {
-    FILE *f = open_history();
+    FILE *f;
     Event e;
     time_t latest = 0;
 
     memset(pSTData, 0, sizeof(*pSTData));
     pSTData->m_result = 2;
+    if (!self_test_supported())
+    {
+        pSTData->m_result = 3;
+        return;
+    }
+    f = open_history();
     if (f == NULL)
     {
         return;
@@ -244,7 +276,8 @@ int GetEventCount(void)
 }
 
 /* For the period sel (0..3: the last 1, 4, 12 or 24 weeks): transfers and time on battery per
-   cause, managed shutdowns, and the period's latest transfer. Other sel values give an empty period. */
+   cause and managed shutdowns; pPDate is the latest transfer of the whole history, as the
+   screen's summary, chosen by GetEventCount, tells it. Other sel values give an empty period. */
 void GetEventDetails(int sel, Event_Count *pECount, Event_Time *pETime, Protect_Date *pPDate)
 {
     static const int weeks[] = { 1, 4, 12, 24 };
@@ -260,6 +293,7 @@ void GetEventDetails(int sel, Event_Count *pECount, Event_Time *pETime, Protect_
         return;
     }
     last_transfer(pPDate, time(NULL) - (time_t)weeks[sel] * 7 * 24 * 3600, pECount, seconds);
+    GetLastProtectData(pPDate);
     for (i = 0; i < 4; i++)
     {
         split[i * 4] = (int)(seconds[i] / 86400);
