@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 
@@ -32,10 +31,6 @@ namespace PowerChuteCS
                 EHSecondParaLabel.Text = hibernation_resourceManager.GetString("IDS_HIBERNATION_PARA2");
                 EHOKButton.Text = hibernation_resourceManager.GetString("IDS_BUTTON_OK");
                 EHCancelButton.Text = hibernation_resourceManager.GetString("IDS_BUTTON_CANCEL");
-            }
-            catch (MissingManifestResourceException ex)
-            {
-                UIHelper.logger.LogError("EnableHibernation", "UpdateUI", ex, ex.Message);
             }
             catch (Exception ex)
             {

@@ -146,8 +146,9 @@ static FILE *open_history(void)
     return fopen(path, "r");
 }
 
-/* Fills pPDate from the latest transfer at or after `from` (all 0 when there is none); with pECount,
-   also counts the transfers per cause and the shutdowns since then and adds up `seconds` per cause. */
+/* Fills pPDate from the latest transfer of the whole history (all 0 when there is none); with
+   pECount, also counts the transfers per cause and the shutdowns at or after `from` and adds up
+   `seconds` per cause. */
 static void last_transfer(Protect_Date *pPDate, time_t from, Event_Count *pECount, long *seconds)
 {
     FILE *f = open_history();
@@ -161,24 +162,19 @@ static void last_transfer(Protect_Date *pPDate, time_t from, Event_Count *pECoun
     }
     while (next_event(f, &e))
     {
-        if (e.when < from)
+        if (pECount != NULL && e.when >= from)
         {
-            continue;
+            if (e.kind == SHUTDOWN)
+            {
+                pECount->m_total_managed_shutdown++;
+            }
+            else if (e.kind == TRANSFER)
+            {
+                (&pECount->m_blackout)[e.code - 1]++;
+                seconds[e.code - 1] += e.seconds;
+            }
         }
-        if (e.kind == SHUTDOWN && pECount != NULL)
-        {
-            pECount->m_total_managed_shutdown++;
-        }
-        if (e.kind != TRANSFER)
-        {
-            continue;
-        }
-        if (pECount != NULL)
-        {
-            (&pECount->m_blackout)[e.code - 1]++;
-            seconds[e.code - 1] += e.seconds;
-        }
-        if (e.when >= latest)
+        if (e.kind == TRANSFER && e.when >= latest)
         {
             latest = e.when;
             /* Protect_Date starts with the same six date fields. */
@@ -187,30 +183,6 @@ static void last_transfer(Protect_Date *pPDate, time_t from, Event_Count *pECoun
         }
     }
     fclose(f);
-}
-
-/* The state file's feature_self_test; a missing file or key counts as 1, the UPS's default. */
-static int self_test_supported(void)
-{
-    char path[4096];
-    char line[256];
-    FILE *f;
-    int supported = 1;
-
-    ups_file(path, sizeof(path), NULL);
-    f = fopen(path, "r");
-    if (f != NULL)
-    {
-        while (fgets(line, sizeof(line), f) != NULL)
-        {
-            if (strncmp(line, "feature_self_test=", 18) == 0)
-            {
-                supported = atoi(line + 18) != 0;
-            }
-        }
-        fclose(f);
-    }
-    return supported;
 }
 
 /* The latest self-test's date and result; result 2 and year 0 when none is recorded, result 3 and
@@ -223,7 +195,7 @@ void GetSelfTestData(SelfTestData *pSTData)
 
     memset(pSTData, 0, sizeof(*pSTData));
     pSTData->m_result = 2;
-    if (!self_test_supported())
+    if (!ups_state_flag("feature_self_test", 1))
     {
         pSTData->m_result = 3;
         return;
@@ -293,7 +265,6 @@ void GetEventDetails(int sel, Event_Count *pECount, Event_Time *pETime, Protect_
         return;
     }
     last_transfer(pPDate, time(NULL) - (time_t)weeks[sel] * 7 * 24 * 3600, pECount, seconds);
-    GetLastProtectData(pPDate);
     for (i = 0; i < 4; i++)
     {
         split[i * 4] = (int)(seconds[i] / 86400);

@@ -8,37 +8,14 @@
 
 /* The state file's present=1|0; a missing file or key counts as present, as the simulated UPS
    starts with present=1 when it creates its state file. */
-static int ups_present(void)
-{
-    char path[4096];
-    char line[256];
-    FILE *f;
-    int present = 1;
-
-    ups_file(path, sizeof(path), NULL);
-    f = fopen(path, "r");
-    if (f != NULL)
-    {
-        while (fgets(line, sizeof(line), f) != NULL)
-        {
-            if (strncmp(line, "present=", 8) == 0)
-            {
-                present = atoi(line + 8) != 0;
-            }
-        }
-        fclose(f);
-    }
-    return present;
-}
-
 int IsUPSPresent(void)
 {
-    return ups_present();
+    return ups_state_flag("present", 1);
 }
 
 int IsUPSPresentOnInstall(void)
 {
-    return ups_present();
+    return ups_state_flag("present", 1);
 }
 
 /* hibernation.state as the powercfg.exe stand-in writes it; a missing file means disabled. */

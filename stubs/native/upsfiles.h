@@ -51,3 +51,28 @@ static inline int ups_read_flag(const char *name, int fallback)
     }
     return value;
 }
+
+/* The state file's key=number as 1 (nonzero) or 0; fallback when the file or the key is missing. */
+static inline int ups_state_flag(const char *key, int fallback)
+{
+    char path[4096];
+    char line[256];
+    size_t length = strlen(key);
+    FILE *f;
+    int value = fallback;
+
+    ups_file(path, sizeof(path), NULL);
+    f = fopen(path, "r");
+    if (f != NULL)
+    {
+        while (fgets(line, sizeof(line), f) != NULL)
+        {
+            if (strncmp(line, key, length) == 0 && line[length] == '=')
+            {
+                value = atoi(line + length + 1) != 0;
+            }
+        }
+        fclose(f);
+    }
+    return value;
+}
