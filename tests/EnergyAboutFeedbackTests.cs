@@ -75,21 +75,6 @@ namespace Tests
             });
         }
 
-        /// <summary>
-        /// Waits for a message box (on whichever thread shows it), clicks its button and gives its
-        /// text once the box is gone and the code that showed it has gone on.
-        /// </summary>
-        private static string AnswerMessage(string button)
-        {
-            Form box = null;
-            Assert.True(MainWindow.Until(() => (box = MainWindow.Get(() => Application.OpenForms.Cast<Form>()
-                .FirstOrDefault(f => f.Visible && f.GetType().GetField("msgbox_text", Members) != null))) != null));
-            string text = MainWindow.Field<string>(box, "msgbox_text");
-            box.Invoke((MethodInvoker)delegate { typeof(Control).GetMethod("OnClick", Members).Invoke(box.Controls.OfType<Button>().First(b => b.Text == button), new object[] { EventArgs.Empty }); });
-            Assert.True(MainWindow.Until(() => !box.IsHandleCreated));
-            return text;
-        }
-
         private static void ClickLink(LinkLabel link)
         {
             MainWindow.Post(delegate { typeof(LinkLabel).GetMethod("OnLinkClicked", Members).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }); });
@@ -164,7 +149,7 @@ namespace Tests
                 {
                     Type(box, refused);
                     MainWindow.Click(ok);
-                    Assert.Equal(R.IDS_COST_CONFIG_INFORMATION_MSG, AnswerMessage("OK"));
+                    Assert.Equal(R.IDS_COST_CONFIG_INFORMATION_MSG, MainWindow.Answer("OK"));
                 }
                 MainWindow.Click(MainWindow.Field<Button>(dialog, "MSCostConfigDefaultButton"));
                 Assert.Equal("0.16", MainWindow.Get(() => box.Text));
@@ -208,13 +193,13 @@ namespace Tests
             try
             {
                 ClickLink(updates);
-                Assert.Equal(R.IDS_UPDATE_AVAILABLE, AnswerMessage("Yes"));
+                Assert.Equal(R.IDS_UPDATE_AVAILABLE, MainWindow.Answer("Yes"));
                 Assert.True(MainWindow.Until(() => opened().Contains("https://updates.example/pcpe/download/pcpe-3.1.1.exe")));
 
                 Registry.LocalMachine.CreateSubKey(Base).SetValue("Version", "3.1.1");
                 Assert.True(MainWindow.Until(() => MainWindow.Get(() => updates.Enabled)));
                 ClickLink(updates);
-                Assert.Equal(R.IDS_RUNNING_LATEST_SOFTWARE, AnswerMessage("OK"));
+                Assert.Equal(R.IDS_RUNNING_LATEST_SOFTWARE, MainWindow.Answer("OK"));
                 Assert.True(MainWindow.Until(() => MainWindow.Get(() => updates.Enabled) && MainWindow.Dialog() == null));
             }
             finally

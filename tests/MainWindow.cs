@@ -82,15 +82,19 @@ namespace Tests
         }
 
         /// <summary>
-        /// Waits for a dialog, clicks its button with this text and gives the dialog's message (a
-        /// message box's text, else the dialog's title).
+        /// Waits for a dialog with a button of this text (the newest, on whichever thread shows it),
+        /// clicks the button and, once the dialog is gone, gives its message (a message box's text,
+        /// else the dialog's title).
         /// </summary>
         internal static string Answer(string button)
         {
-            Form dialog = Dialog();
+            Form dialog = null;
+            Assert.True(Until(() => (dialog = Get(() => Application.OpenForms.Cast<Form>()
+                .LastOrDefault(f => f != Frame && f.Visible && f.Controls.OfType<Button>().Any(b => b.Text == button)))) != null));
             FieldInfo text = dialog.GetType().GetField("msgbox_text", Members);
-            string message = Get(() => text != null ? (string)text.GetValue(dialog) : dialog.Text);
-            Click(Get(() => dialog.Controls.OfType<Button>().First(b => b.Text == button)));
+            string message = (string)dialog.Invoke(new Func<string>(() => text != null ? (string)text.GetValue(dialog) : dialog.Text));
+            dialog.Invoke((MethodInvoker)delegate { typeof(Control).GetMethod("OnClick", Members).Invoke(dialog.Controls.OfType<Button>().First(b => b.Text == button), new object[] { EventArgs.Empty }); });
+            Assert.True(Until(() => Get(() => !dialog.IsHandleCreated || !dialog.Visible)));
             return message;
         }
 
@@ -152,6 +156,16 @@ namespace Tests
                 }
             }
             return Shown();
+        }
+
+        /// <summary>
+        /// Shows the screen afresh, so that it reads its data and the registry again, as after a
+        /// visit to another one.
+        /// </summary>
+        internal static Control Reshow(string entryText)
+        {
+            Choose("Common Tasks");
+            return Choose(entryText);
         }
 
         /// <summary>

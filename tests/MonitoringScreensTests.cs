@@ -39,7 +39,7 @@ namespace Tests
         {
             History(At(9, "Transfer HighVoltage 60"), At(8, "SelfTest Failed"), At(2, "Transfer LowVoltage 30"), At(1, "SelfTest Passed"));
             File.WriteAllText(MainWindow.StateFile, "load_percent=60\ncapacity=80\ninput_voltage=118\noutput_voltage=121\ninput_frequency=59.9\n");
-            Control status = Reshow("Current Status");
+            Control status = MainWindow.Reshow("Current Status");
             Assert.Equal("Utility power|7.78 kWh per day|80 %|Charging|Low voltage on " + Day(2) + "|Passed on " + Day(1)
                 + "|118 Volts|121 Volts|59.9 Hz|60 Hz|The load is 324 watts. Connecting more equipment to the battery outlets is not recommended.",
                 Texts(status, Status));
@@ -66,7 +66,7 @@ namespace Tests
                 "|1|1|1|0|2 minutes, 5 seconds|1 hour, 2 minutes, 5 seconds|1 day, 1 hour|None|Total: 3|1 day, 2 hours, 4 minutes" + shutdown,
                 "|1|1|1|1|2 minutes, 5 seconds|1 hour, 2 minutes, 5 seconds|1 day, 1 hour|5 seconds|Total: 4|1 day, 2 hours, 4 minutes" + shutdown
             };
-            Control performance = Reshow("Performance");
+            Control performance = MainWindow.Reshow("Performance");
             for (int i = 0; i < periods.Length; i++)
             {
                 MainWindow.Run(delegate { MainWindow.Field<ComboBox>(performance, "PSComboBox").SelectedIndex = i; });
@@ -78,19 +78,19 @@ namespace Tests
         public void APeriodWithoutEventsShowsNone()
         {
             History(At(10, "Transfer Blackout 30"), At(9, "Shutdown"));
-            Control performance = Reshow("Performance");
+            Control performance = MainWindow.Reshow("Performance");
             MainWindow.Run(delegate { MainWindow.Field<ComboBox>(performance, "PSComboBox").SelectedIndex = 0; });
             Assert.True(MainWindow.Until(() => Texts(performance, Figures) == Summary(10) + "|0|0|0|0|None|None|None|None|None|None|"));
 
             History();
-            Reshow("Performance");
+            MainWindow.Reshow("Performance");
             Assert.True(MainWindow.Until(() => Texts(performance, Figures) == "No power problems have been recorded.|0|0|0|0|None|None|None|None|None|None|"));
         }
 
         [Fact]
         public void SelfTestRunsOnTheUPSAndItsEventShowsTheResult()
         {
-            Control selfTest = Reshow("Self-Test");
+            Control selfTest = MainWindow.Reshow("Self-Test");
             Button run = MainWindow.Field<Button>(selfTest, "STSSelfTestButton");
             // Other UPS events, here an overload come and gone, leave the button to the self-test.
             Assert.True(Raised("OnOverload", delegate { File.WriteAllText(MainWindow.StateFile, "overload=1\n"); }));
@@ -115,7 +115,7 @@ namespace Tests
         public void BatteryReplacedIsRecordedOnTheUPSAndPostedUnlessCommunicationIsLost()
         {
             string requests = StandIns.StartWebServices();
-            Button replaced = MainWindow.Field<Button>(Reshow("Self-Test"), "STSBatteryReplaceButton");
+            Button replaced = MainWindow.Field<Button>(MainWindow.Reshow("Self-Test"), "STSBatteryReplaceButton");
             MainWindow.Click(replaced);
             Assert.EndsWith("Battery replacement date on record: " + new DateTime(2020, 3, 7).ToString("d"), MainWindow.Answer("Yes"));
             Assert.True(MainWindow.Until(() => File.ReadAllLines(MainWindow.StateFile).Contains("battery_date=" + now.ToString("yyyy-MM-dd"))));
@@ -132,7 +132,7 @@ namespace Tests
         public void TechnicalDataShowsTheUPSAndComputerAndSavesThemToAFile()
         {
             History(At(5, "SelfTest Failed"), At(3, "SelfTest Passed"));
-            Control data = Reshow("Technical Data");
+            Control data = MainWindow.Reshow("Technical Data");
             string kB = File.ReadAllLines("/proc/meminfo").First(l => l.StartsWith("MemTotal:")).Split(' ').Where(w => w != "").ElementAt(1);
             string ram = (long.Parse(kB) / 1048576.0).ToString("0.00") + " GB";
             Assert.True(MainWindow.Until(() => Texts(data, TechnicalData) == "UPS 700VA|3B1234X56789|921.W1|PowerChute Personal Edition 3.1.0|" + Day(3) + "|Passed|" + ram),
@@ -158,12 +158,12 @@ namespace Tests
         public void SelfTestNotRecordedOrNotSupported()
         {
             History();
-            Assert.Equal("None recorded|Not recorded", Texts(Reshow("Current Status"), "CSLastTransferResultLabel", "CSSelfTestResultResultLabel"));
-            Assert.Equal("Never|Not recorded", Texts(Reshow("Technical Data"), "TSSelfTestDateResultLabel", "TSSelfTestResultResultLabel"));
+            Assert.Equal("None recorded|Not recorded", Texts(MainWindow.Reshow("Current Status"), "CSLastTransferResultLabel", "CSSelfTestResultResultLabel"));
+            Assert.Equal("Never|Not recorded", Texts(MainWindow.Reshow("Technical Data"), "TSSelfTestDateResultLabel", "TSSelfTestResultResultLabel"));
 
             File.WriteAllText(MainWindow.StateFile, "feature_self_test=0\n");
-            Assert.Equal("Not supported", Texts(Reshow("Current Status"), "CSSelfTestResultResultLabel"));
-            Assert.Equal("Never|Not supported", Texts(Reshow("Technical Data"), "TSSelfTestDateResultLabel", "TSSelfTestResultResultLabel"));
+            Assert.Equal("Not supported", Texts(MainWindow.Reshow("Current Status"), "CSSelfTestResultResultLabel"));
+            Assert.Equal("Never|Not supported", Texts(MainWindow.Reshow("Technical Data"), "TSSelfTestDateResultLabel", "TSSelfTestResultResultLabel"));
 
             // Screens set up, as MainFrame does, for a UPS without a self-test hide its rows.
             CurrentStatusPanel status = MainWindow.Get(() => new CurrentStatusPanel());
@@ -179,15 +179,6 @@ namespace Tests
             Assert.Equal("False|False|True", Shown(data, "TSSelfTestDateLabel", "TSSelfTestResultLabel", "TSRAMLabel"));
             Assert.Equal(MainWindow.Get(() => MainWindow.Field<Control>(data, "TSSelfTestDateLabel").Location), MainWindow.Get(() => MainWindow.Field<Control>(data, "TSRAMLabel").Location));
             MainWindow.Run(delegate { status.Dispose(); data.Dispose(); });
-        }
-
-        /// <summary>
-        /// The screen shown anew, as after a visit to another one, so that it reads its data again.
-        /// </summary>
-        private static Control Reshow(string entry)
-        {
-            MainWindow.Choose("Common Tasks");
-            return MainWindow.Choose(entry);
         }
 
         private static string Texts(Control screen, params string[] labels)

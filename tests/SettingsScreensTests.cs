@@ -40,15 +40,6 @@ namespace Tests
             return Registry.LocalMachine.OpenSubKey(key).GetValue(name);
         }
 
-        /// <summary>
-        /// Shows the screen afresh, so that it loads the registry again, as after other screens.
-        /// </summary>
-        private static Control Show(string entry)
-        {
-            MainWindow.Choose("Common Tasks");
-            return MainWindow.Choose(entry);
-        }
-
         private static void Select(ComboBox box, string item)
         {
             MainWindow.Run(delegate { box.SelectedItem = item; });
@@ -77,15 +68,6 @@ namespace Tests
         private static MethodInvoker UpsState(string state)
         {
             return delegate { File.WriteAllText(MainWindow.StateFile, state); };
-        }
-
-        /// <summary>
-        /// Waits for a message box with this button and answers it.
-        /// </summary>
-        private static string AnswerMessage(string button)
-        {
-            Assert.True(MainWindow.Until(() => MainWindow.Get(() => Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Controls.OfType<Button>().Any(b => b.Text == button)))));
-            return MainWindow.Answer(button);
         }
 
         /// <summary>
@@ -155,7 +137,7 @@ namespace Tests
         {
             string hibernation = Path.Combine(Path.GetDirectoryName(MainWindow.StateFile), "hibernation.state");
             File.Delete(hibernation);
-            RuntimePanel runtime = (RuntimePanel)Show("Runtime");
+            RuntimePanel runtime = (RuntimePanel)MainWindow.Reshow("Runtime");
             ComboBox battery = C<ComboBox>(runtime, "RSBatteryPowerComboBox"), asLongAs = C<ComboBox>(runtime, "RSAsLongAsComboBox");
             Assert.Equal(Enumerable.Range(1, 30).Select(m => m + " min"), Items(battery));
             Assert.Equal(Enumerable.Range(5, 26).Select(m => m + " min"), Items(asLongAs));
@@ -348,7 +330,7 @@ namespace Tests
         {
             string log = StandIns.StartWebServices();
             StandIns.ResetRegistry();
-            OptionsPanel options = (OptionsPanel)Show("Options");
+            OptionsPanel options = (OptionsPanel)MainWindow.Reshow("Options");
             CheckBox sounds = C<CheckBox>(options, "OSNotSoundcheckBox"), tray = C<CheckBox>(options, "OSSystrayCheckBox");
             CheckBox updates = C<CheckBox>(options, "OSEnableAutoUpdatesCheckBox"), data = C<CheckBox>(options, "OSDataColleCheckBox");
             Func<bool[]> boxes = () => MainWindow.Get(() => new[] { sounds.Checked, tray.Checked, updates.Checked, data.Checked });
@@ -382,7 +364,7 @@ namespace Tests
         [Fact]
         public void OptionBitsMarkAChangeOnlyWhileTheBoxesDifferFromTheSaved()
         {
-            OptionsPanel options = (OptionsPanel)Show("Options");
+            OptionsPanel options = (OptionsPanel)MainWindow.Reshow("Options");
             Func<string> state = () => MainWindow.Get(() => C<byte>(options, "changedConfigurationState") + " " + options.IsStateChanged());
             Assert.Equal("7 False", state());
             string[] boxes = { "OSDataColleCheckBox", "OSNotSoundcheckBox", "OSDataColleCheckBox", "OSSystrayCheckBox", "OSNotSoundcheckBox", "OSSystrayCheckBox" };
@@ -399,15 +381,15 @@ namespace Tests
         {
             StandIns.StartWebServices();
             File.Delete(StandIns.BrowserLog);
-            OptionsPanel options = (OptionsPanel)Show("Options");
+            OptionsPanel options = (OptionsPanel)MainWindow.Reshow("Options");
             MainWindow.Click(C<Button>(options, "btnCheckUpdates"));
-            Assert.Equal(PowerChuteCS.PowerChuteCS.IDS_UPDATE_AVAILABLE + "\n\nPowerChute Personal Edition 3.1.1 is available.", AnswerMessage("Yes"));
+            Assert.Equal(PowerChuteCS.PowerChuteCS.IDS_UPDATE_AVAILABLE + "\n\nPowerChute Personal Edition 3.1.1 is available.", MainWindow.Answer("Yes"));
             Assert.Equal(new[] { "https://updates.example/pcpe/download/pcpe-3.1.1.exe" }, StandIns.WaitForLines(StandIns.BrowserLog));
 
             Registry.LocalMachine.CreateSubKey(@"SOFTWARE\DALDARA\PowerChute Personal Edition\3.1.0").SetValue("Version", "3.1.1");
             Assert.True(MainWindow.Until(() => MainWindow.Get(() => C<Button>(options, "btnCheckUpdates").Enabled)));
             MainWindow.Click(C<Button>(options, "btnCheckUpdates"));
-            Assert.Equal(PowerChuteCS.PowerChuteCS.IDS_RUNNING_LATEST_SOFTWARE, AnswerMessage("OK"));
+            Assert.Equal(PowerChuteCS.PowerChuteCS.IDS_RUNNING_LATEST_SOFTWARE, MainWindow.Answer("OK"));
             Assert.True(MainWindow.Until(() => MainWindow.Get(() => C<Button>(options, "btnCheckUpdates").Enabled)));
             StandIns.ResetRegistry();
             File.Delete(StandIns.BrowserLog);
