@@ -17,8 +17,6 @@ namespace Tests
     /// </summary>
     public class MainWindow : IDisposable
     {
-        internal static readonly string StateFile = Environment.GetEnvironmentVariable("UPS_STATE_FILE") ?? "/tmp/ups-sim/ups.state";
-        internal static readonly string EventLog = Path.Combine(Path.GetDirectoryName(StateFile), "events.log");
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
 
         internal static MainFrame Frame;
@@ -31,9 +29,9 @@ namespace Tests
         public MainWindow()
         {
             StandIns.ResetRegistry();
-            Directory.CreateDirectory(Path.GetDirectoryName(StateFile));
-            File.WriteAllText(StateFile, "");
-            File.Delete(EventLog);
+            Directory.CreateDirectory(Path.GetDirectoryName(StandIns.StateFile));
+            File.WriteAllText(StandIns.StateFile, "");
+            File.Delete(StandIns.EventLog);
             Thread ui = new Thread(delegate () { typeof(MainFrame).Assembly.GetType("PowerChuteCS.Program").GetMethod("Main", Members).Invoke(null, new object[] { new string[0] }); });
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;

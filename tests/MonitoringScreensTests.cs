@@ -29,8 +29,8 @@ namespace Tests
 
         public void Dispose()
         {
-            File.WriteAllText(MainWindow.StateFile, "");
-            File.Delete(MainWindow.EventLog);
+            File.WriteAllText(StandIns.StateFile, "");
+            File.Delete(StandIns.EventLog);
             StandIns.ResetRegistry();
         }
 
@@ -38,19 +38,19 @@ namespace Tests
         public void CurrentStatusShowsTheUPSAndItsChangesOnTheNextRefresh()
         {
             History(At(9, "Transfer HighVoltage 60"), At(8, "SelfTest Failed"), At(2, "Transfer LowVoltage 30"), At(1, "SelfTest Passed"));
-            File.WriteAllText(MainWindow.StateFile, "load_percent=60\ncapacity=80\ninput_voltage=118\noutput_voltage=121\ninput_frequency=59.9\n");
+            File.WriteAllText(StandIns.StateFile, "load_percent=60\ncapacity=80\ninput_voltage=118\noutput_voltage=121\ninput_frequency=59.9\n");
             Control status = MainWindow.Reshow("Current Status");
             Assert.Equal("Utility power|7.78 kWh per day|80 %|Charging|Low voltage on " + Day(2) + "|Passed on " + Day(1)
                 + "|118 Volts|121 Volts|59.9 Hz|60 Hz|The load is 324 watts. Connecting more equipment to the battery outlets is not recommended.",
                 Texts(status, Status));
             Assert.Equal(324, MainWindow.Get(() => MainWindow.Field<ProgressBar>(status, "CSProgressBar").Value));
 
-            Assert.True(Raised("LostUtlPwr", delegate { File.AppendAllText(MainWindow.StateFile, "on_battery=1\noverload=1\nload_percent=95\n"); }));
+            Assert.True(Raised("LostUtlPwr", delegate { File.AppendAllText(StandIns.StateFile, "on_battery=1\noverload=1\nload_percent=95\n"); }));
             Assert.True(MainWindow.Until(() => Texts(status, Status).StartsWith("Battery power|12.31 kWh per day|80 %|Discharging|")));
             Assert.EndsWith("|The UPS is overloaded at 513 watts. Disconnect some equipment from the battery outlets now.", Texts(status, Status));
-            File.AppendAllText(MainWindow.StateFile, "battery_present=0\n");
+            File.AppendAllText(StandIns.StateFile, "battery_present=0\n");
             Assert.True(MainWindow.Until(() => Texts(status, Status).StartsWith("Battery power|12.31 kWh per day|Unknown|Unknown|")));
-            Assert.True(Raised("GainedUtlPwr", delegate { File.WriteAllText(MainWindow.StateFile, ""); }));
+            Assert.True(Raised("GainedUtlPwr", delegate { File.WriteAllText(StandIns.StateFile, ""); }));
         }
 
         [Fact]
@@ -93,8 +93,8 @@ namespace Tests
             Control selfTest = MainWindow.Reshow("Self-Test");
             Button run = MainWindow.Field<Button>(selfTest, "STSSelfTestButton");
             // Other UPS events, here an overload come and gone, leave the button to the self-test.
-            Assert.True(Raised("OnOverload", delegate { File.WriteAllText(MainWindow.StateFile, "overload=1\n"); }));
-            Assert.True(Raised("OffOverload", delegate { File.WriteAllText(MainWindow.StateFile, ""); }));
+            Assert.True(Raised("OnOverload", delegate { File.WriteAllText(StandIns.StateFile, "overload=1\n"); }));
+            Assert.True(Raised("OffOverload", delegate { File.WriteAllText(StandIns.StateFile, ""); }));
             foreach (string result in new[] { "Passed", "Failed" })
             {
                 Assert.True(MainWindow.Until(() => MainWindow.Get(() => run.Enabled)));
@@ -105,9 +105,9 @@ namespace Tests
                         + "|" + MainWindow.Field<Label>(selfTest, "lblSelfTestProgressNotice").Text + "|" + run.Enabled));
                 }));
                 Assert.Equal(result + "|" + Day(0), Texts(selfTest, "lblLastSelfTestRun", "STSDateResultLabel"));
-                Assert.EndsWith(" SelfTest " + result, File.ReadAllLines(MainWindow.EventLog).Last());
+                Assert.EndsWith(" SelfTest " + result, File.ReadAllLines(StandIns.EventLog).Last());
                 // A bad battery fails the next test.
-                File.WriteAllText(MainWindow.StateFile, "battery_ok=0\n");
+                File.WriteAllText(StandIns.StateFile, "battery_ok=0\n");
             }
         }
 
@@ -118,11 +118,11 @@ namespace Tests
             Button replaced = MainWindow.Field<Button>(MainWindow.Reshow("Self-Test"), "STSBatteryReplaceButton");
             MainWindow.Click(replaced);
             Assert.EndsWith("Battery replacement date on record: " + new DateTime(2020, 3, 7).ToString("d"), MainWindow.Answer("Yes"));
-            Assert.True(MainWindow.Until(() => File.ReadAllLines(MainWindow.StateFile).Contains("battery_date=" + now.ToString("yyyy-MM-dd"))));
+            Assert.True(MainWindow.Until(() => File.ReadAllLines(StandIns.StateFile).Contains("battery_date=" + now.ToString("yyyy-MM-dd"))));
             string post = "/pcpe/registration/replacebattery.cfm\tBatteryReplaceDate=" + now.Year + "-" + now.Month + "-" + now.Day + "\t";
             Assert.True(MainWindow.Until(() => File.Exists(requests) && File.ReadAllText(requests).Contains(post)));
 
-            File.WriteAllText(MainWindow.StateFile, "present=0\n");
+            File.WriteAllText(StandIns.StateFile, "present=0\n");
             MainWindow.Click(replaced);
             Assert.EndsWith("Battery replacement date on record: " + Day(0), MainWindow.Answer("Yes"));
             Assert.Equal(PowerChuteCS.PowerChuteCS.IDS_BATTERY_REPLACE_MSG_ON_COMM_LOST, MainWindow.Answer("OK"));
@@ -161,7 +161,7 @@ namespace Tests
             Assert.Equal("None recorded|Not recorded", Texts(MainWindow.Reshow("Current Status"), "CSLastTransferResultLabel", "CSSelfTestResultResultLabel"));
             Assert.Equal("Never|Not recorded", Texts(MainWindow.Reshow("Technical Data"), "TSSelfTestDateResultLabel", "TSSelfTestResultResultLabel"));
 
-            File.WriteAllText(MainWindow.StateFile, "feature_self_test=0\n");
+            File.WriteAllText(StandIns.StateFile, "feature_self_test=0\n");
             Assert.Equal("Not supported", Texts(MainWindow.Reshow("Current Status"), "CSSelfTestResultResultLabel"));
             Assert.Equal("Never|Not supported", Texts(MainWindow.Reshow("Technical Data"), "TSSelfTestDateResultLabel", "TSSelfTestResultResultLabel"));
 
@@ -214,7 +214,7 @@ namespace Tests
 
         private void History(params string[] events)
         {
-            File.WriteAllLines(MainWindow.EventLog, events);
+            File.WriteAllLines(StandIns.EventLog, events);
         }
 
         private string At(double daysAgo, string upsEvent)

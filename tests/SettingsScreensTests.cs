@@ -28,7 +28,7 @@ namespace Tests
         /// </summary>
         private static string Ups(string key)
         {
-            return File.ReadAllLines(MainWindow.StateFile).Where(l => l.StartsWith(key + "=")).Select(l => l.Substring(key.Length + 1)).SingleOrDefault();
+            return File.ReadAllLines(StandIns.StateFile).Where(l => l.StartsWith(key + "=")).Select(l => l.Substring(key.Length + 1)).SingleOrDefault();
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace Tests
 
         private static MethodInvoker UpsState(string state)
         {
-            return delegate { File.WriteAllText(MainWindow.StateFile, state); };
+            return delegate { File.WriteAllText(StandIns.StateFile, state); };
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace Tests
             Assert.Equal("141", Ups("high_transfer"));
             Assert.False(voltage.IsStateChanged());
 
-            File.WriteAllText(MainWindow.StateFile, "");
+            File.WriteAllText(StandIns.StateFile, "");
             MainWindow.Click(C<Button>(voltage, "VSCancelButton"));
         }
 
@@ -129,13 +129,13 @@ namespace Tests
             Assert.Equal(new[] { "5", "5", null }, new[] { Ups("outlet1_delay"), Ups("outlet2_delay"), Ups("outlet3_delay") });
             Assert.Equal("5 sec", MainWindow.Get(() => delay.SelectedItem));
             Assert.False(outlets.IsStateChanged());
-            File.WriteAllText(MainWindow.StateFile, "");
+            File.WriteAllText(StandIns.StateFile, "");
         }
 
         [Fact]
         public void RuntimeWritesItsSettingsAndTheHibernationLinkRunsPowercfg()
         {
-            string hibernation = Path.Combine(Path.GetDirectoryName(MainWindow.StateFile), "hibernation.state");
+            string hibernation = Path.Combine(Path.GetDirectoryName(StandIns.StateFile), "hibernation.state");
             File.Delete(hibernation);
             RuntimePanel runtime = (RuntimePanel)MainWindow.Reshow("Runtime");
             ComboBox battery = C<ComboBox>(runtime, "RSBatteryPowerComboBox"), asLongAs = C<ComboBox>(runtime, "RSAsLongAsComboBox");
@@ -229,7 +229,7 @@ namespace Tests
             Assert.Equal("0", Ups("green_mode"));
             Assert.True(MainWindow.Until(() => Requests(log, start, "Status=34\t").Length == 1));
             Assert.False(saving.IsStateChanged());
-            File.WriteAllText(MainWindow.StateFile, "");
+            File.WriteAllText(StandIns.StateFile, "");
             StandIns.ResetRegistry();
         }
 
@@ -238,7 +238,7 @@ namespace Tests
         {
             EnergySavingPanel saving = (EnergySavingPanel)MainWindow.Choose("Energy Saving");
             Button turnOn = C<Button>(saving, "ESTurnOnDevicesBbutton");
-            File.WriteAllText(MainWindow.StateFile, "green_outlets_on=0\n");
+            File.WriteAllText(StandIns.StateFile, "green_outlets_on=0\n");
             MainWindow.Click(C<CheckBox>(saving, "ESManagementcheckBox"));
 
             MainWindow.Click(turnOn);
@@ -247,14 +247,14 @@ namespace Tests
             Assert.Equal("1", Ups("green_outlets_on"));
 
             // Back on utility power the UPS records a transfer; the history is put back after.
-            string[] history = File.Exists(MainWindow.EventLog) ? File.ReadAllLines(MainWindow.EventLog) : new string[0];
+            string[] history = File.Exists(StandIns.EventLog) ? File.ReadAllLines(StandIns.EventLog) : new string[0];
             Expect(UpsState("green_outlets_on=0\non_battery=1\n"), "LostUtlPwr");
             MainWindow.Click(turnOn);
             Assert.Equal(PowerChuteCS.PowerChuteCS.IDS_TURN_ON_MSG_BOX_ON_BATTERY, MainWindow.Answer("OK"));
             Assert.Equal("0", Ups("green_outlets_on"));
 
             Expect(UpsState(""), "GainedUtlPwr");
-            File.WriteAllLines(MainWindow.EventLog, history);
+            File.WriteAllLines(StandIns.EventLog, history);
             MainWindow.Click(C<Button>(saving, "ESCancelButton"));
             Assert.False(saving.IsStateChanged());
         }
@@ -269,7 +269,7 @@ namespace Tests
             int[,] delays = { { 4, 4 }, { 1200, 4 }, { 4, 1200 }, { 120, 90 } };
             for (int i = 0; i < expected.Length; i++)
             {
-                File.WriteAllText(MainWindow.StateFile, "green_mode=1\ngreen_turn_on_delay=" + delays[i, 0] + "\ngreen_turn_off_delay=" + delays[i, 1] + "\n");
+                File.WriteAllText(StandIns.StateFile, "green_mode=1\ngreen_turn_on_delay=" + delays[i, 0] + "\ngreen_turn_off_delay=" + delays[i, 1] + "\n");
                 MainWindow.Click(management);
                 MainWindow.Click(management);
                 Assert.Equal(expected[i], MainWindow.Get(() => C<ComboBox>(saving, "ESProfilesComboBox").SelectedItem));
@@ -314,7 +314,7 @@ namespace Tests
             Assert.Equal("45", Ups("client_load_threshold"));
 
             // A type two UPS has its own list; 45 W is a custom value there too.
-            File.AppendAllText(MainWindow.StateFile, "green_mode_type=2\n");
+            File.AppendAllText(StandIns.StateFile, "green_mode_type=2\n");
             MainWindow.Click(C<CheckBox>(saving, "ESManagementcheckBox"));
             MainWindow.Click(C<CheckBox>(saving, "ESManagementcheckBox"));
             ComboBox threshold = C<ComboBox>(saving, "ESThresholdComboBox");

@@ -29,6 +29,12 @@ namespace Tests
         /// </summary>
         internal static readonly string BrowserLog = Path.Combine(Work, "browser.log");
 
+        /// <summary>
+        /// The simulated UPS's state file and, beside it, its event history.
+        /// </summary>
+        internal static readonly string StateFile = Environment.GetEnvironmentVariable("UPS_STATE_FILE") ?? "/tmp/ups-sim/ups.state";
+        internal static readonly string EventLog = Path.Combine(Path.GetDirectoryName(StateFile), "events.log");
+
         private static string webServicesLog;
 
         static StandIns()

@@ -10,8 +10,8 @@ namespace Tests
 {
     public class UIControlTests
     {
-        private static readonly string file = Environment.GetEnvironmentVariable("UPS_STATE_FILE") ?? "/tmp/ups-sim/ups.state";
-        private static readonly string log = Path.Combine(Path.GetDirectoryName(file), "events.log");
+        private static readonly string file = StandIns.StateFile;
+        private static readonly string log = StandIns.EventLog;
 
         // Writes the simulated UPS's state file (keys it lacks read as their defaults) and opens
         // CUIControl on it as MainFrame does.

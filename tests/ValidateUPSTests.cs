@@ -10,7 +10,7 @@ namespace Tests
 {
     public class ValidateUPSTests
     {
-        private static readonly string state = Environment.GetEnvironmentVariable("UPS_STATE_FILE") ?? "/tmp/ups-sim/ups.state";
+        private static readonly string state = StandIns.StateFile;
         private static readonly string driver = Path.Combine(Path.GetDirectoryName(state), "driver.installed");
         private static readonly string hibernation = Path.Combine(Path.GetDirectoryName(state), "hibernation.state");
         private static readonly string key = @"HKEY_LOCAL_MACHINE\SOFTWARE\" + (IntPtr.Size == 8 ? @"Wow6432Node\" : "") + @"DALDARA\DALDARA PowerChute Personal Edition\2.02.00";
