@@ -51,7 +51,7 @@ namespace PowerChuteCS
         private AboutPanel aboutPanel;
 
         /// <summary>
-        /// One line of the screen list: a heading when show is null.
+        /// One line of the screen list: a heading when it has neither a screen nor an action.
         /// </summary>
         private class NavigationEntry
         {
