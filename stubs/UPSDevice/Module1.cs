@@ -314,10 +314,10 @@ public static unsafe class Module1
     /// </summary>
     private static Dictionary<string, string> Read()
     {
-        string[] lines;
+        List<string> lines;
         try
         {
-            lines = File.ReadAllLines(path);
+            lines = ReadLines();
         }
         catch (IOException)
         {
@@ -339,9 +339,25 @@ public static unsafe class Module1
         return state;
     }
 
+    /// <summary>
+    /// The state file's lines, read so that someone else (an editor, a test) may write it meanwhile.
+    /// </summary>
+    private static List<string> ReadLines()
+    {
+        List<string> lines = new List<string>();
+        using (StreamReader reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
+        {
+            for (string line = reader.ReadLine(); line != null; line = reader.ReadLine())
+            {
+                lines.Add(line);
+            }
+        }
+        return lines;
+    }
+
     private static void Write(string key, string value)
     {
-        List<string> lines = new List<string>(File.ReadAllLines(path));
+        List<string> lines = ReadLines();
         int index = lines.FindIndex(l => l.IndexOf('=') > 0 && l.Substring(0, l.IndexOf('=')).Trim() == key);
         if (index < 0)
         {
