@@ -32,10 +32,51 @@ namespace Tests
             return File.Exists(log) ? File.ReadAllLines(log).Skip(before).ToArray() : new string[0];
         }
 
+        /// <summary>
+        /// A service on the port that answers every request with the text, counting them in served.
+        /// </summary>
+        private HttpListener Serve(int port, string answer)
+        {
+            HttpListener service = new HttpListener();
+            service.Prefixes.Add("http://localhost:" + port + "/");
+            service.Start();
+            Thread serving = new Thread(delegate ()
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext context = service.GetContext();
+                        served++;
+                        context.Response.OutputStream.Write(Encoding.ASCII.GetBytes(answer), 0, answer.Length);
+                        context.Response.Close();
+                    }
+                }
+                catch (Exception)
+                {
+                    // The service was closed.
+                }
+            });
+            serving.IsBackground = true;
+            serving.Start();
+            return service;
+        }
+
+        private int served;
+
         [Fact]
         public void CheckForUpdatesOpensTheDownloadPage()
         {
             File.Delete(StandIns.BrowserLog);
+            // An answer whose first field is no web address, here a local program, opens nothing.
+            Registry.SetValue(Base + @"\WebServices", "CustomerID", "100011");
+            Registry.SetValue(Base + @"\WebServices", "DaldaraWebServer", "http://localhost:8081");
+            using (HttpListener service = Serve(8081, "/usr/bin/xterm|PowerChute Personal Edition 3.1.1 is available."))
+            {
+                Run("-l");
+            }
+            Assert.Equal(1, served);
+            StandIns.ResetRegistry();
             Assert.StartsWith("https://localhost/pcpe/autoupdates.cfm\tProdName=PowerChute Personal Edition\tProdVersion=3.1.0\tCustomerID=", Run("-l").Last());
             Assert.Equal(new[] { "https://updates.example/pcpe/download/pcpe-3.1.1.exe" }, StandIns.WaitForLines(StandIns.BrowserLog));
         }
@@ -111,23 +152,11 @@ namespace Tests
         [Fact]
         public void NonNumericRegistrationAnswerEndsThePostWithZero()
         {
-            int requests = 0;
-            HttpListener service = new HttpListener();
-            service.Prefixes.Add("http://localhost:8081/");
-            service.Start();
-            Thread answer = new Thread(delegate ()
-            {
-                HttpListenerContext context = service.GetContext();
-                requests++;
-                context.Response.OutputStream.Write(Encoding.ASCII.GetBytes("busy"), 0, 4);
-                context.Response.Close();
-            });
-            answer.IsBackground = true;
-            answer.Start();
+            HttpListener service = Serve(8081, "busy");
             Registry.SetValue(Base + @"\WebServices", "DaldaraWebServer", "http://localhost:8081");
             Assert.Equal("0", ServiceRequest.PostData("http://localhost:8081", "/pcpe/pot/potstatus.cfm", "Status=3"));
             service.Close();
-            Assert.Equal(1, requests);
+            Assert.Equal(1, served);
             Assert.Null(Registry.GetValue(Base + @"\WebServices", "CustomerID", null));
         }
     }

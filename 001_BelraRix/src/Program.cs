@@ -71,8 +71,14 @@ namespace BelraRix
                if (args.Equals(CheckUpdates.strWithPrompt))
                {
                   string[] urlArray = strResponse.Split(Constants.delimeterChar);
-                  LaunchWebSite(urlArray[0].Trim());
-                  
+                  Uri updateUri;
+                  // Only an absolute http or https address is opened; any other text from the
+                  // server, such as a local program or file, is not started.
+                  if (Uri.TryCreate(urlArray[0].Trim(), UriKind.Absolute, out updateUri)
+                     && (updateUri.Scheme == Uri.UriSchemeHttp || updateUri.Scheme == Uri.UriSchemeHttps))
+                  {
+                     LaunchWebSite(updateUri.AbsoluteUri);
+                  }
                }
                else if (args.Equals(CheckUpdates.strSilently))
                {
@@ -186,10 +192,12 @@ namespace BelraRix
             key = Registry.LocalMachine.OpenSubKey(Constants.productVersionRegKey);
             productName = (string)key.GetValue(Constants.productName);
             productVersion = (string)key.GetValue(Constants.productVersion);
+            key.Close();
 
             //get the Language
             key = Registry.LocalMachine.OpenSubKey(Constants.settingsRegKey);
             productLanguage = (string)key.GetValue(Constants.productLanguage);
+            key.Close();
 
             productVersion = productVersion.Trim();
             if (productVersion.Contains(" "))
@@ -223,6 +231,8 @@ namespace BelraRix
             }
 
 
+            key.Close();
+
             //register the product/update with the web server
             strResponse = ServiceRequest.PostData(strServer, strKeyName, initialQueryString);
 
@@ -231,6 +241,7 @@ namespace BelraRix
                  //set the registry value so that it is not registered again
                  key = Registry.LocalMachine.OpenSubKey(Constants.productVersionRegKey, true);
                  key.SetValue(Constants.UpdateProduct, 1);
+                 key.Close();
             }
 
          }

@@ -142,9 +142,15 @@ namespace ValidateUPS
                         if (key != null)
                         {
                             key = key.OpenSubKey(@"SOFTWARE\Wow6432Node\DALDARA\DALDARA PowerChute Personal Edition\2.02.00\Shutdown", true);
+                            // Without the monitoring application's Shutdown key there is no flag to set.
+                            if (key == null)
+                            {
+                                return 3;
+                            }
                             // Setting Terminate to 1 is the flag the monitoring application reads
                             // to shut itself down; OpenSubKey is opened writable here.
                             key.SetValue("Terminate", 1);
+                            key.Close();
                             retVal = 0;
                         }
                     }
@@ -153,7 +159,12 @@ namespace ValidateUPS
                         if (key != null)
                         {
                             key = key.OpenSubKey(@"SOFTWARE\DALDARA\DALDARA PowerChute Personal Edition\2.02.00\Shutdown", true);
+                            if (key == null)
+                            {
+                                return 3;
+                            }
                             key.SetValue("Terminate", 1);
+                            key.Close();
                             retVal = 0;
                         }
                     }
@@ -175,8 +186,9 @@ namespace ValidateUPS
             {
                 if (key != null)
                 {
-                    key = key.OpenSubKey(@"SOFTWARE\Wow6432Node\DALDARA\DALDARA PowerChute Personal Edition\2.02.00\Settings", true);
+                    key = key.CreateSubKey(@"SOFTWARE\Wow6432Node\DALDARA\DALDARA PowerChute Personal Edition\2.02.00\Settings");
                     key.SetValue("HibernationState", enable);
+                    key.Close();
                     return 0;
                 }
             }
@@ -184,8 +196,9 @@ namespace ValidateUPS
             {
                 if (key != null)
                 {
-                    key = key.OpenSubKey(@"SOFTWARE\DALDARA\DALDARA PowerChute Personal Edition\2.02.00\Settings", true);
+                    key = key.CreateSubKey(@"SOFTWARE\DALDARA\DALDARA PowerChute Personal Edition\2.02.00\Settings");
                     key.SetValue("HibernationState", enable);
+                    key.Close();
                     return 0;
                 }
             }
@@ -207,7 +220,11 @@ namespace ValidateUPS
                 if (key != null)
                 {
                     key = key.OpenSubKey(@"SOFTWARE\Wow6432Node\DALDARA\DALDARA PowerChute Personal Edition\2.02.00\Settings", true);
-                    value = key.GetValue("HibernationState", 0);
+                    if (key != null)
+                    {
+                        value = key.GetValue("HibernationState", 0);
+                        key.Close();
+                    }
                 }
             }
             else
@@ -215,7 +232,11 @@ namespace ValidateUPS
                 if (key != null)
                 {
                     key = key.OpenSubKey(@"SOFTWARE\DALDARA\DALDARA PowerChute Personal Edition\2.02.00\Settings", true);
-                    value = key.GetValue("HibernationState", 0);
+                    if (key != null)
+                    {
+                        value = key.GetValue("HibernationState", 0);
+                        key.Close();
+                    }
                 }
             }
 

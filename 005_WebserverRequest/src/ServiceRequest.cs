@@ -195,6 +195,17 @@ namespace WebserverRequest
                 {
                     throw e;
                 }
+                finally
+                {
+                    if (webserviceKey != null)
+                    {
+                        webserviceKey.Close();
+                    }
+                }
+            }
+            else
+            {
+                webserviceKey.Close();
             }
             // CustomerID is always the last field and is always encoded, even when it is "0".
             postData = postData + Constants.strCustomerID + Encode(customerID); ;
@@ -356,6 +367,8 @@ namespace WebserverRequest
                 //  dispose the object
                 objMO.Dispose();
             }
+            networkConfigurationCollection.Dispose();
+            searchNetworkAdapterConfiguration.Dispose();
             return macAddresses;
         }
 
@@ -414,9 +427,11 @@ namespace WebserverRequest
 
                 localKey = Registry.LocalMachine.OpenSubKey(Constants.settingHivePath);
                 string productLang = (string)localKey.GetValue(Constants.productLanguage);
+                localKey.Close();
 
                 localKey = Registry.LocalMachine.OpenSubKey(Constants.settingHivePath);
                 string countryname = (string)localKey.GetValue(Constants.CountryName);
+                localKey.Close();
                 // A missing CurrentCountryInfo value is null here and throws, which aborts
                 // registration.
                 countryname = countryname.ToLower();
@@ -454,6 +469,7 @@ namespace WebserverRequest
                 {
                     strWebsererName = (string)localKey.GetValue(Constants.daldaraWebServer);
                     strRegisterURL = (string)localKey.GetValue(Constants.registerCustomerUrl);
+                    localKey.Close();
                 }
 
                 localKey = Registry.LocalMachine.OpenSubKey(Constants.potRegKey);
@@ -517,6 +533,7 @@ namespace WebserverRequest
                 strWebsererName = (string)localKey.GetValue(Constants.daldaraWebServer);
 
                 strCheckUpdatesURL = (string)localKey.GetValue(Constants.autoUpdates);
+                localKey.Close();
 
                 localKey = Registry.LocalMachine.OpenSubKey(Constants.productDetailsRegKey);
                 if (localKey == null)
@@ -602,6 +619,8 @@ namespace WebserverRequest
                     //  dispose the object
                     objMO.Dispose();
                 }
+                networkConfigurationCollection.Dispose();
+                searchNetworkAdapterConfiguration.Dispose();
 
                 osArch = Convert.ToInt32(archType);             
             }
@@ -651,6 +670,7 @@ namespace WebserverRequest
                 {
                     HttpServer = (string)localKey.GetValue(Constants.daldaraWebServer);
                     HttpRegUpsUrl = (string)localKey.GetValue(Constants.registerUps);
+                    localKey.Close();
                 }
 
                 localKey = Registry.LocalMachine.OpenSubKey(Constants.technicalDataRegKey);

@@ -13,7 +13,7 @@ namespace System.Management
     /// <summary>
     /// Runs a query of the form "SELECT ... FROM class [WHERE property = 'value']".
     /// </summary>
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private string queryString;
 
@@ -35,6 +35,10 @@ namespace System.Management
                 }
             }
             return new ManagementObjectCollection(found);
+        }
+
+        public void Dispose()
+        {
         }
     }
 
@@ -101,7 +105,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private List<ManagementObject> objects;
 
@@ -118,6 +122,10 @@ namespace System.Management
         public IEnumerator GetEnumerator()
         {
             return objects.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
         }
     }
 
