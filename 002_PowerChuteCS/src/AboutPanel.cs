@@ -481,6 +481,7 @@ namespace PowerChuteCS
                 // happens in CheckUpdates when the check fails, and in WebRqstFinished once the
                 // request has ended.
                 WaitDialogForm.ShowDialog();
+                WaitDialogForm.Dispose();
             }
         }
 
@@ -510,6 +511,7 @@ namespace PowerChuteCS
                 {
                     httpServer = (string)localkey.GetValue("HttpServer");
                     loadurl = (string)localkey.GetValue("HttpAutoUpdateUrl");
+                    localkey.Close();
                 }
                 localkey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\DALDARA\\PowerChute Personal Edition\\3.1.0");
                 if (localkey != null)
@@ -552,13 +554,17 @@ namespace PowerChuteCS
             {
                 // This covers both the registry and the service failures, since the flag is set in
                 // either try block. Closing the wait dialog here lets ShowDialog in
-                // HandleCheckForUpdates return before the failure message is shown.
+                // HandleCheckForUpdates return before the failure message is shown. Both run on
+                // this control's thread, which reaches them once the wait dialog is up.
                 if (requestSrvrNotReachable)
                 {
                     Thread.Sleep(500);
-                    WaitDialogForm.Close();
-                    System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.DialogResult.OK;
-                    dialogResult = MessageBox.Show(this, about_resourceManager.GetString("IDS_CHECKFOR_UPDATES_FAILED"), strDaldaraWindowCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    Invoke((MethodInvoker)delegate
+                    {
+                        WaitDialogForm.Close();
+                        System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.DialogResult.OK;
+                        dialogResult = MessageBox.Show(this, about_resourceManager.GetString("IDS_CHECKFOR_UPDATES_FAILED"), strDaldaraWindowCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    });
                 }
             }
             return checkUpdatesResult;

@@ -258,12 +258,17 @@ namespace PowerChuteCS
 
                 double dLoadWatts = ((currStatus_params.m_percentLoad / 100d) * dMaxUpsLoadValue);
                 double dLoadWh = dLoadWatts / 1000;
-                // ProgressBar.Value throws when it is above Maximum, and the outer catch would
-                // then drop the whole rest of the refresh. Clamping to the same truncated value
-                // used for Maximum keeps Value within range.
+                // ProgressBar.Value throws when it is above Maximum or below Minimum, and the outer
+                // catch would then drop the whole rest of the refresh. Clamping to the same
+                // truncated value used for Maximum, or to 0 for a negative load, keeps Value within
+                // range.
                 if (dLoadWatts >= dMaxUpsLoadValue)
                 {
                     CSProgressBar.Value = (int)dMaxUpsLoadValue;
+                }
+                else if (dLoadWatts < 0)
+                {
+                    CSProgressBar.Value = 0;
                 }
                 else
                 {
@@ -330,15 +335,15 @@ namespace PowerChuteCS
                        else
                           internalCommsFlag = false;
                         // This branch is reached only when m_batteryPresent is not 1. A value of 0
-                        // shows unknown, and any other value leaves both labels as the last
-                        // refresh set them.
+                        // shows unknown, any other value with an internal communication fault shows
+                        // the fault, and otherwise both labels stay as the last refresh set them.
                         if (currStatus_params.m_batteryPresent == 0)
                         {
                             CSRemainingBattResultLabel.Text = cs_resourceManager.GetString("IDS_PANEL_UNKNOWN");
                             CSBattCurrentlyResultLabel.Text = cs_resourceManager.GetString("IDS_PANEL_UNKNOWN");
                             UIHelper.logger.LogInformation("CurrentStatusPanel", "UpdateWithCurrentStatusData", "UPS Battery is disconnected.");
                         }
-                        else if ((currStatus_params.m_batteryPresent == 1) & internalCommsFlag)
+                        else if (internalCommsFlag)
                         {
                             CSRemainingBattResultLabel.Text = cs_resourceManager.GetString("IDS_INTERNAL_FAULT");
                             CSBattCurrentlyResultLabel.Text = cs_resourceManager.GetString("IDS_INTERNAL_FAULT");

@@ -136,13 +136,16 @@ namespace PowerChuteCS
                     ESCancelButton.Text                    = ES_resourceManager.GetString("IDS_BUTTON_CANCEL");
                     // The items are added in the order default, maximum, minimum, custom, and
                     // SelectedIndex is compared with EnergySavingProfiles values throughout. The
-                    // order must match that enum.
+                    // order must match that enum. A second call replaces the items.
+                    ESProfilesComboBox.Items.Clear();
                     ESProfilesComboBox.Items.Add(ES_resourceManager.GetString("IDS_DEFAULT_ES"));
                     ESProfilesComboBox.Items.Add(ES_resourceManager.GetString("IDS_MAXIMUM_ES"));
                     ESProfilesComboBox.Items.Add(ES_resourceManager.GetString("IDS_MINUMUM_ES"));
                     ESProfilesComboBox.Items.Add(ES_resourceManager.GetString("IDS_CUSTOM_ES"));
                     // In both unit combos, index 0 means minutes and index 1 means seconds. Apply,
                     // validation and UpdateCustomDealyValues all rely on this.
+                    ESTurnOffComboBox.Items.Clear();
+                    ESTurnOnComboBox.Items.Clear();
                     ESTurnOffComboBox.Items.Add(ES_resourceManager.GetString("IDS_MINS"));
                     ESTurnOffComboBox.Items.Add(ES_resourceManager.GetString("IDS_SECS"));
                     ESTurnOnComboBox.Items.Add(ES_resourceManager.GetString("IDS_MINS"));
@@ -962,12 +965,12 @@ namespace PowerChuteCS
                     break;
                 case (int)EnergySavingProfiles.Custom:
                     // When validation fails, the message box has already been shown and
-                    // validationDone is true. Only the delay write is skipped; the threshold,
-                    // registry update and server post below still run.
+                    // validationDone is true. Nothing is applied then: the edit stays pending.
                     ValidateCustomDelayValues();
                     if(validationDone)
                     {
                         validationDone = false;
+                        return;
                     }
                     else
                     {
@@ -1053,7 +1056,8 @@ namespace PowerChuteCS
             string urlPostSuffix = String.Empty;
             try
             {
-                regKey = registryHandler.GetRegKeyHandle("WebServices");
+                // A key of its own: Apply runs this on another thread while the page uses regKey.
+                RegistryKey regKey = registryHandler.GetRegKeyHandle("WebServices");
                 // This reads the server name and the URL suffix from the WebServices key.
                 serverName = (string)regKey.GetValue("DALDARAWebServer");
                 urlPostSuffix = (string)regKey.GetValue("PotStatus");

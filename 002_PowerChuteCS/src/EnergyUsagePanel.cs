@@ -114,7 +114,8 @@ namespace PowerChuteCS
                     this.MSEUBulbsAndCarLabel.Text = EU_resourceManager.GetString("IDS_EU_CAR_AND_BULB_MSG");
 
                     // Items are appended in Duration order (day, week, month, year) because the
-                    // selected index is cast back to Duration.
+                    // selected index is cast back to Duration. A second call replaces them.
+                    MSEUComboBox.Items.Clear();
                     MSEUComboBox.Items.Add(EU_resourceManager.GetString("IDS_EU_DAY"));
                     MSEUComboBox.Items.Add(EU_resourceManager.GetString("IDS_EU_WEEK"));
                     MSEUComboBox.Items.Add(EU_resourceManager.GetString("IDS_EU_MONTH"));

@@ -337,6 +337,9 @@ namespace PowerChuteCS
                 sout.Write(send, 0, send.Length);
                 sout.Flush();
                 sout.Close();
+                // The server's answer confirms the delivery; an error status throws and shows the
+                // error dialog.
+                objServerRequest.GetResponse().Close();
             }
             catch (Exception error)
             {
@@ -578,11 +581,13 @@ namespace PowerChuteCS
             // and the submit reports the error dialog.
             regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\DALDARA\\PowerChute Personal Edition\\3.1.0\\Settings");  
             string productLanguage = (string)regKey.GetValue("ProductLanguage");
+            regKey.Close();
             productLanguage = productLanguage.ToLower();
             productLanguage = Encode(productLanguage);
 
             regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\DALDARA\\PowerChute Personal Edition\\3.1.0\\Settings"); 
             string location = (string)regKey.GetValue("CurrentCountryInfo");
+            regKey.Close();
             location = location.ToLower();
             location = Encode(location);
 

@@ -11,7 +11,7 @@ namespace PowerChuteCS
     class OSVersion
     {
         private const string UNKNOWN_OSVERSION = "Unknown";
-        private const string WIN95 = "Window 95";
+        private const string WIN95 = "Windows 95";
         private const string WIN98 = "Windows 98";
         private const string WINME = "Windows ME";
         private const string WINNT351 = "Windows NT 3.5.1";
@@ -19,6 +19,9 @@ namespace PowerChuteCS
         private const string WIN2K = "Windows 2000";
         private const string WINXP = "Windows XP";
         private const string WINVISTA = "Windows Vista";
+        private const string WIN7 = "Windows 7";
+        private const string WIN8 = "Windows 8";
+        private const string WIN81 = "Windows 8.1";
         private const string OSVENDOR = "Microsoft";
         System.OperatingSystem osInfo = null;
         
@@ -92,9 +95,23 @@ namespace PowerChuteCS
                             }
                            break;
                             
-                        // Every 6.x version is reported as Vista, whatever its minor number.
+                        // NT 6.0 is Vista, 6.1 Windows 7, 6.2 Windows 8 and 6.3 Windows 8.1.
                         case 6:
-                            version = WINVISTA;
+                            switch (osInfo.Version.Minor)
+                            {
+                                case 0:
+                                    version = WINVISTA;
+                                    break;
+                                case 1:
+                                    version = WIN7;
+                                    break;
+                                case 2:
+                                    version = WIN8;
+                                    break;
+                                case 3:
+                                    version = WIN81;
+                                    break;
+                            } // switch (osInfo.Version.Minor)
                             break;
                     } // switch (osInfo.Version.Major)
                     break;

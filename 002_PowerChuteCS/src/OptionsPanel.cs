@@ -154,8 +154,8 @@ namespace PowerChuteCS
             /* Check For US English UPSes */
             if (voltage_params.m_config_voltage == 120 && myLCID == 1033 && AdvancedUps == 1)
             {
-                OSZipCodeMsgLabel.Visible = false;
-                OSZipCodeTextBox.Visible = false;                
+                OSZipCodeMsgLabel.Visible = true;
+                OSZipCodeTextBox.Visible = true;                
             }
             else
             {
@@ -255,7 +255,8 @@ namespace PowerChuteCS
                     if (OSZipCodeTextBox.Visible)
                     {
                         RegistryKey CurrentKey = regHandler.GetRegKeyHandle("POT");
-                        zipcode = (string)regHandler.GetRegKeyValue("ZipCode", CurrentKey);
+                        // A code never stored reads as empty, the text an empty box compares with.
+                        zipcode = Convert.ToString(regHandler.GetRegKeyValue("ZipCode", CurrentKey));
                         if (zipcode != null)
                         {
                             if (zipcode.Length == 5)
@@ -422,7 +423,8 @@ namespace PowerChuteCS
                 // process starts only when the tray was off. Writing first would mean it never
                 // starts.
                 object obj = regHandler.GetRegKeyValue("EnableSystray", regKey);
-                int regvalue = (int)obj;
+                // A missing value reads as 0, as on load.
+                int regvalue = Convert.ToInt32(obj);
                 /* Start DaldaraSystray if not running  */
                 if (regvalue != 1)
                 {
@@ -479,11 +481,14 @@ namespace PowerChuteCS
                 regHandler.SetRegKeyValue("Application Data Collection", 0, regKey);
             }
 
-            // The postal code is stored even when data collection is off. It then becomes the
-            // value TextChanged compares against.
-            zipcode = OSZipCodeTextBox.Text;
+            // While the box is shown, the postal code is stored even when data collection is off.
+            // It then becomes the value TextChanged compares against.
             RegistryKey CurrentKeyhandle = regHandler.GetRegKeyHandle("POT");
-            regHandler.SetRegKeyValue("ZipCode", zipcode, CurrentKeyhandle);
+            if (OSZipCodeTextBox.Visible)
+            {
+                zipcode = OSZipCodeTextBox.Text;
+                regHandler.SetRegKeyValue("ZipCode", zipcode, CurrentKeyhandle);
+            }
             /* Datacollection Registry changed - local to POT */
             if (OSDataColleCheckBox.Checked)
             {
@@ -593,7 +598,8 @@ namespace PowerChuteCS
                 regHandler.SetRegKeyValue("EnableAutoUpdates", 1, regKey);
                 regHandler.SetRegKeyValue("Notification sounds enabled", 1, regKey);
                 regHandler.SetRegKeyValue("Application Data Collection", 0, regKey);
-                
+                // Data collection is now off as stored, so turning it on again registers anew.
+                blnDataCollLastState = false;
                 
                 OSDataColleCheckBox.Checked = false;
                 if (OSZipCodeTextBox.Visible)
@@ -933,6 +939,7 @@ namespace PowerChuteCS
             WaitDialogForm.StartPosition = FormStartPosition.CenterScreen;
             WaitDialogForm.SuspendLayout();
             WaitDialogForm.ShowDialog();
+            WaitDialogForm.Dispose();
         }
 
         /// <summary>
@@ -1028,6 +1035,7 @@ namespace PowerChuteCS
                 {
                     httpServer = (string)regKey.GetValue("HttpServer");
                     productPath = (string)regKey.GetValue("HttpAutoUpdateUrl");
+                    regKey.Close();
                 }
                 regKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\DALDARA\PowerChute Personal Edition\3.1.0");
                 if (regKey != null)
@@ -1066,12 +1074,16 @@ namespace PowerChuteCS
             finally
             {
                 // When the web request itself failed, downLoadUrl is still empty, so
-                // WebRqstFinished shows nothing after this message.
+                // WebRqstFinished shows nothing after this message. Both run on this control's
+                // thread, which reaches them once the wait dialog is up.
                 if (failed == true)
                 {
                     System.Threading.Thread.Sleep(500);
-                    WaitDialogForm.Close();
-                    MessageBox.Show(this, options_resourceManager.GetString("IDS_CHECKFOR_UPDATES_FAILED"), strDaldaraWindowCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    Invoke((MethodInvoker)delegate
+                    {
+                        WaitDialogForm.Close();
+                        MessageBox.Show(this, options_resourceManager.GetString("IDS_CHECKFOR_UPDATES_FAILED"), strDaldaraWindowCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    });
                 }
             }
             return downLoadUrl;

@@ -336,7 +336,7 @@ namespace PowerChuteCS
         /// </summary>
         public int UpdateUIWithPerformanceData(int selctedWeeks)
         {
-            if (!firstTime)
+            if (firstTime)
             {
                 firstTime = false;
 
@@ -737,6 +737,15 @@ namespace PowerChuteCS
             k = 0;
             duration_gt_24Hr = false;
 
+            // The four categories' sums are carried unit by unit: seconds into minutes, minutes
+            // into hours and hours into days.
+            min = min + sec / 60;
+            sec = sec % 60;
+            hour = hour + min / 60;
+            min = min % 60;
+            day = day + hour / 24;
+            hour = hour % 24;
+
             if (day > 0)
             {
                 if (day == 1)
@@ -750,10 +759,7 @@ namespace PowerChuteCS
                 duration_gt_24Hr = true;
                 k = 1;
             }
-            // This carries seconds into minutes and minutes into hours after summing the four
-            // categories. Example: sec 130 and min 75 give extra 2, sec 10, extra1 1, min 15, so
-            // the total shows hour+1 hours, 17 minutes, 10 seconds. Hours are not carried into
-            // days, and min + extra can come out at 60 or more.
+            // The sums are already carried above, so extra and extra1 come out at 0 here.
             if (sec >= 0)
             {
                 int extra = sec / 60;

@@ -40,13 +40,14 @@ namespace PowerChuteCS
             }
             else
             {
-                // The "Local\" prefix scopes the lock to this session. It is created owned and is
-                // held until Run returns.
-                objDALDARABrowserMutex = new Mutex(true, @"Local\DALDARABrowserMutex");
+                // The "Local\" prefix scopes the lock to this session. It is created owned, unless
+                // another instance holds it, and is held until Run returns.
+                bool mutexOwned;
+                objDALDARABrowserMutex = new Mutex(true, @"Local\DALDARABrowserMutex", out mutexOwned);
 
                 Application.Run(objProcessMessageFilter);
 
-                if (objDALDARABrowserMutex != null)
+                if (objDALDARABrowserMutex != null && mutexOwned)
                 {
                     objDALDARABrowserMutex.ReleaseMutex();
                 }

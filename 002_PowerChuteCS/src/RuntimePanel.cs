@@ -340,7 +340,16 @@ namespace PowerChuteCS
                          savedAsLongAsIndex = iValueAsLong - 5;
                     
                     //Assigning index values.
-                    RSAsLongAsComboBox.SelectedIndex = savedAsLongAsIndex;
+                    try
+                    {
+                        RSAsLongAsComboBox.SelectedIndex = savedAsLongAsIndex;
+                    }
+                    catch (ArgumentOutOfRangeException e)
+                    {
+                        // A limit beyond this list, e.g. kept from a UPS of the other type, leaves
+                        // the selection as it is.
+                        UIHelper.logger.LogError("RuntimePanel", "RSUpdateUI", e, e.Message);
+                    }
                }
                 
                 // Assign the initial index value to current variable so they will compare to the saved value when Apply is clicked.
@@ -633,6 +642,7 @@ namespace PowerChuteCS
                     // Waiting for powercfg to exit lets the check below see the new hibernation
                     // state.
                     proc.WaitForExit();
+                    proc.Dispose();
                 }
                 catch (InvalidOperationException exc)
                 {

@@ -330,6 +330,10 @@ namespace PowerChuteCS
                             SEQDelayComboBox.SelectedIndex = prevSEQDelayComboBoxValue = Convert.ToInt32(outlet_delay_settings[2]);
                             break;
                     }
+                    // The delay handler took the stored value for a user's edit: nothing is pending.
+                    SEQApplyButton.Enabled = false;
+                    SEQCancelButton.Enabled = false;
+                    stateChanged = false;
                 }
             }
             catch (ArgumentOutOfRangeException aoe)
@@ -401,8 +405,8 @@ namespace PowerChuteCS
 
             PowerChuteDataObj.SetSEQOutletDelay(local_outlet_sequence_settings);
             UIHelper.logger.LogInformation("SequencedOutletDealyPanel", "SEQApplyButton_Click", "Delay combo box selected-->" + local_outlet_sequence_settings.ToString());
-            // Only clears the flag. Applying a 5 to the last non-default group does not set it
-            // back to true here.
+            // As on a group switch: stops at the first non-default present group, and the flag
+            // ends true if all present groups are 5.
             for (int i = 0; i < local_outlet_sequence_settings.Length; i++)
             {
                 if (local_outlet_sequence_settings[i] == -1)
@@ -412,7 +416,10 @@ namespace PowerChuteCS
                     if (local_outlet_sequence_settings[i] != default_outlet_delay)
                     {
                         default_settings_flag = false;
+                        break;
                     }
+                    else
+                        default_settings_flag = true;
                 }
             }
 

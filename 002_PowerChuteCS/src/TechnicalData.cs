@@ -179,9 +179,9 @@ namespace PowerChuteCS
             catch (Exception e)
             {
                 UIHelper.logger.LogError("TechnicalData", "GetRAM", e, e.Message);
-                // The fallback text comes from the constructor's resource manager, not from the
-                // parameter.
-                string unknown = technicalData_resourceManager.GetString("IDS_HELP_UPS_UNKNOWN");
+                // The fallback text comes from the constructor's resource manager, or from the
+                // parameter when the object was made without one.
+                string unknown = (technicalData_resourceManager ?? m_Resource_Manager).GetString("IDS_HELP_UPS_UNKNOWN");
                 return unknown;
             }
 
@@ -215,8 +215,13 @@ namespace PowerChuteCS
                     // Only drives whose root directory exists are queried and added to the total.
                     if (Directory.Exists(drive))
                     {
-                        GetDiskFreeSpaceEx(drive, out totalNumberOfFreeBytes, out totalNumberOfBytes, out bytesAvailableToCaller);
+                        GetDiskFreeSpaceEx(drive, out bytesAvailableToCaller, out totalNumberOfBytes, out totalNumberOfFreeBytes);
 
+                        // The first drive read replaces the -1 marker.
+                        if (TotalFreeSpace == -1)
+                        {
+                            TotalFreeSpace = 0;
+                        }
                         TotalFreeSpace = TotalFreeSpace + totalNumberOfFreeBytes;
                     }
 
@@ -249,7 +254,7 @@ namespace PowerChuteCS
             catch (Exception e)
             {
                 UIHelper.logger.LogError("TechnicalData", "GetFreeDiskSpace", e, e.Message);
-                strDiskSpace = technicalData_resourceManager.GetString("IDS_HELP_UPS_UNKNOWN");
+                strDiskSpace = (technicalData_resourceManager ?? m_Resource_Manager).GetString("IDS_HELP_UPS_UNKNOWN");
                 return strDiskSpace;
             }
 

@@ -379,61 +379,77 @@ namespace PowerChuteCS
             {
                 return;
             }
-            //Create  a text file with default file name
-            System.IO.StreamWriter file = new System.IO.StreamWriter(TSSaveFileDialog.FileName);
-            //write the UI data into the text file
-            if (TSLostCommMsglabel.Visible ==true)
+            System.IO.StreamWriter file = null;
+            // A failed write, such as on a full disk, is logged and the file closed.
+            try
             {
-                file.Write(TSLostCommMsglabel.Text);
-                file.Write(System.Environment.NewLine); 
+                //Create  a text file with default file name
+                file = new System.IO.StreamWriter(TSSaveFileDialog.FileName);
+                //write the UI data into the text file
+                if (TSLostCommMsglabel.Visible ==true)
+                {
+                    file.Write(TSLostCommMsglabel.Text);
+                    file.Write(System.Environment.NewLine); 
+                    file.Write(System.Environment.NewLine);
+                }
+                file.Write(TSModelLabel.Text);
+                // Tab counts differ per row so the values line up in one column. Changing a caption
+                // may need a different count.
+                file.Write("\t"); file.Write("\t"); file.Write("\t"); file.Write("\t"); file.Write("\t");
+                file.Write(TSModelResultLabel.Text);
                 file.Write(System.Environment.NewLine);
-            }
-            file.Write(TSModelLabel.Text);
-            // Tab counts differ per row so the values line up in one column. Changing a caption
-            // may need a different count.
-            file.Write("\t"); file.Write("\t"); file.Write("\t"); file.Write("\t"); file.Write("\t");
-            file.Write(TSModelResultLabel.Text);
-            file.Write(System.Environment.NewLine);
 
-            file.Write(TSSerialNoLabel.Text);
-            file.Write("\t"); file.Write("\t"); file.Write("\t"); file.Write("\t");
-            file.Write(TSSerialNoResultLabel.Text);
-            file.Write(System.Environment.NewLine);
+                file.Write(TSSerialNoLabel.Text);
+                file.Write("\t"); file.Write("\t"); file.Write("\t"); file.Write("\t");
+                file.Write(TSSerialNoResultLabel.Text);
+                file.Write(System.Environment.NewLine);
 
-            file.Write(TSFirmwareRevisonLabel.Text);
-            file.Write("\t"); file.Write("\t"); file.Write("\t");
-            file.Write(TSFirmwareRevisonResultLabel.Text);
-            file.Write(System.Environment.NewLine);
+                file.Write(TSFirmwareRevisonLabel.Text);
+                file.Write("\t"); file.Write("\t"); file.Write("\t");
+                file.Write(TSFirmwareRevisonResultLabel.Text);
+                file.Write(System.Environment.NewLine);
 
-            file.Write(TSSoftwareVersionLabel.Text);
-            file.Write("\t"); file.Write("\t"); file.Write("\t");
-            file.Write(TSSoftwareVersionResultLabel.Text);
-            file.Write(System.Environment.NewLine);
+                file.Write(TSSoftwareVersionLabel.Text);
+                file.Write("\t"); file.Write("\t"); file.Write("\t");
+                file.Write(TSSoftwareVersionResultLabel.Text);
+                file.Write(System.Environment.NewLine);
             
-            // Self-test rows are written only while visible, which mirrors the feature check in
-            // TSUpdateUI.
-            if (TSSelfTestDateLabel.Visible == true)
+                // Self-test rows are written only while visible, which mirrors the feature check in
+                // TSUpdateUI.
+                if (TSSelfTestDateLabel.Visible == true)
+                {
+                    file.Write(TSSelfTestDateLabel.Text);
+                    file.Write("\t"); file.Write("\t"); 
+                    file.Write(TSSelfTestDateResultLabel.Text);
+                    file.Write(System.Environment.NewLine);
+
+                    file.Write(TSSelfTestResultLabel.Text);
+                    file.Write("\t"); 
+                    file.Write(TSSelfTestResultResultLabel.Text);
+                    file.Write(System.Environment.NewLine);
+                }
+                file.Write(TSRAMLabel.Text);
+                file.Write("\t"); file.Write("\t"); file.Write("\t"); file.Write("\t"); file.Write("\t"); 
+                file.Write(TSRAMResultLabel.Text);
+                file.Write(System.Environment.NewLine);
+            
+                file.Write(TSDiskSpaceLabel.Text);
+                file.Write("\t"); file.Write("\t"); file.Write("\t");
+                file.Write(TSDiskSpaceResultLabel.Text);           
+                // The last row has no trailing newline.
+                file.Close();
+            }
+            catch (Exception ex)
             {
-                file.Write(TSSelfTestDateLabel.Text);
-                file.Write("\t"); file.Write("\t"); 
-                file.Write(TSSelfTestDateResultLabel.Text);
-                file.Write(System.Environment.NewLine);
-
-                file.Write(TSSelfTestResultLabel.Text);
-                file.Write("\t"); 
-                file.Write(TSSelfTestResultResultLabel.Text);
-                file.Write(System.Environment.NewLine);
+                UIHelper.logger.LogError("TechnicalDataPanel", "TSSaveButton_Click", ex, ex.Message);
             }
-            file.Write(TSRAMLabel.Text);
-            file.Write("\t"); file.Write("\t"); file.Write("\t"); file.Write("\t"); file.Write("\t"); 
-            file.Write(TSRAMResultLabel.Text);
-            file.Write(System.Environment.NewLine);
-            
-            file.Write(TSDiskSpaceLabel.Text);
-            file.Write("\t"); file.Write("\t"); file.Write("\t");
-            file.Write(TSDiskSpaceResultLabel.Text);           
-            // The last row has no trailing newline.
-            file.Close();
+            finally
+            {
+                if (file != null)
+                {
+                    file.Close();
+                }
+            }
         }
 
         /// <summary>
