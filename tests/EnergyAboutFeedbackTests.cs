@@ -201,6 +201,12 @@ namespace Tests
                 ClickLink(updates);
                 Assert.Equal(R.IDS_RUNNING_LATEST_SOFTWARE, MainWindow.Answer("OK"));
                 Assert.True(MainWindow.Until(() => MainWindow.Get(() => updates.Enabled) && MainWindow.Dialog() == null));
+
+                // No server answers: the check says it failed.
+                Registry.LocalMachine.CreateSubKey(Base + @"\WebServices").SetValue("DaldaraWebServer", "127.0.0.1:9");
+                ClickLink(updates);
+                Assert.Equal(R.IDS_CHECKFOR_UPDATES_FAILED, MainWindow.Answer("OK"));
+                Assert.True(MainWindow.Until(() => MainWindow.Get(() => updates.Enabled) && MainWindow.Dialog() == null));
             }
             finally
             {
@@ -218,8 +224,10 @@ namespace Tests
             technicalData.SetValue("Email", "ann@example.com");
             try
             {
-                foreach (bool reachable in new[] { true, false })
+                // The stand-in; the same with a path it does not serve (404); no server at all.
+                foreach (string server in new[] { "localhost", "localhost/none", "127.0.0.1:9" })
                 {
+                    Registry.LocalMachine.CreateSubKey(Base + @"\WebServices").SetValue("DALDARAWebServer", server);
                     MainWindow.Choose("Support and Feedback", true);
                     FeedbackForm form = Assert.IsType<FeedbackForm>(MainWindow.Dialog());
                     MainWindow.Run(delegate
@@ -233,14 +241,12 @@ namespace Tests
                     Assert.True(MainWindow.Get(() => MainWindow.Field<CheckBox>(form, "SFSecondConfigurationCheckbox").Checked));
                     MainWindow.Run(delegate { MainWindow.Field<CheckBox>(form, "SFSecondContactMeCheckBox").Checked = true; });
                     MainWindow.Click(MainWindow.Field<Button>(form, "SFSecondSubmitButton"));
-                    if (reachable)
+                    if (server == "localhost")
                     {
                         Assert.Matches("^http://localhost/pcpe/feedback20.cfm\tCustomerID=[0-9]+\tFirstName=Ann Lee\tEmail=ann@example.com\tPhone=555-0100\t"
                             + "FeedbackType=4\tFeedbackText=Great tool\tCountry=[A-Z]*\tOsLanguage=[a-z]+\tProductLanguage=en\tModel=UPS 700VA\t"
                             + "SerialNumber=3B1234X56789\tFirmwareVersion=921.W1,UPS 09.3\tManufactureDate=2010-06-15\tBatteryReplacedDate=2020-03-07\t=> 1$",
                             StandIns.WaitForLines(requests).Last());
-                        // No server answers here: the post fails.
-                        Registry.LocalMachine.CreateSubKey(Base + @"\WebServices").SetValue("DALDARAWebServer", "127.0.0.1:9");
                     }
                     else
                     {

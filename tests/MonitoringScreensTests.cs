@@ -50,6 +50,10 @@ namespace Tests
             Assert.EndsWith("|The UPS is overloaded at 513 watts. Disconnect some equipment from the battery outlets now.", Texts(status, Status));
             File.AppendAllText(StandIns.StateFile, "battery_present=0\n");
             Assert.True(MainWindow.Until(() => Texts(status, Status).StartsWith("Battery power|12.31 kWh per day|Unknown|Unknown|")));
+            // A negative load reading puts the bar at 0, and the rest of the status is still shown.
+            File.WriteAllText(StandIns.StateFile, "on_battery=1\nload_percent=-5\ncapacity=70\n");
+            Assert.True(MainWindow.Until(() => Texts(status, Status).Contains("|70 %|Discharging|")), Texts(status, Status));
+            Assert.Equal(0, MainWindow.Get(() => MainWindow.Field<ProgressBar>(status, "CSProgressBar").Value));
             Assert.True(Raised("GainedUtlPwr", delegate { File.WriteAllText(StandIns.StateFile, ""); }));
         }
 

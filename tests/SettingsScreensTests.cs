@@ -175,13 +175,14 @@ namespace Tests
         {
             Registry.LocalMachine.CreateSubKey(@"SOFTWARE\DALDARA\PowerChute Personal Edition\3.1.0\Technical Data").SetValue("LongrunUPS", 1);
             Registry.LocalMachine.CreateSubKey(Settings).SetValue("Runtime remaining limit", 15);
-            RuntimePanel runtime = MainWindow.Get(() =>
+            Func<RuntimePanel> load = () => MainWindow.Get(() =>
             {
                 RuntimePanel panel = new RuntimePanel();
                 panel.SetResourceManagerHandle(PowerChuteCS.PowerChuteCS.ResourceManager);
                 panel.RSUpdateUI();
                 return panel;
             });
+            RuntimePanel runtime = load();
             ComboBox asLongAs = C<ComboBox>(runtime, "RSAsLongAsComboBox");
             Assert.Equal(Enumerable.Range(1, 12).Select(i => i * 5 + " min"), Items(asLongAs));
             Assert.Equal("15 min", MainWindow.Get(() => asLongAs.SelectedItem));
@@ -189,6 +190,13 @@ namespace Tests
             Select(asLongAs, "40 min");
             MainWindow.Click(C<Button>(runtime, "RSApplyButton"));
             Assert.Equal(40, Setting("Runtime remaining limit"));
+            Assert.False(runtime.IsStateChanged());
+            MainWindow.Run(runtime.Dispose);
+
+            // Kept after a change to a UPS that is not long-run, 40 min lies beyond its list: the screen still loads.
+            Registry.LocalMachine.CreateSubKey(@"SOFTWARE\DALDARA\PowerChute Personal Edition\3.1.0\Technical Data").SetValue("LongrunUPS", 0);
+            runtime = load();
+            Assert.Equal(Enumerable.Range(5, 26).Select(m => m + " min"), Items(C<ComboBox>(runtime, "RSAsLongAsComboBox")));
             Assert.False(runtime.IsStateChanged());
             MainWindow.Run(runtime.Dispose);
             StandIns.ResetRegistry();
@@ -358,7 +366,60 @@ namespace Tests
             Assert.Equal(new object[] { 1, 1, 1, 0 }, new[] { Setting("Notification sounds enabled"), Setting("EnableSystray"), Setting("EnableAutoUpdates"), Setting("Application Data Collection") });
             Assert.False(MainWindow.Get(() => C<Button>(options, "OSDefaultButton").Enabled));
             Assert.False(options.IsStateChanged());
+
+            // With no EnableSystray value, Apply with the tray box checked still writes it.
+            Registry.LocalMachine.CreateSubKey(Settings).DeleteValue("EnableSystray");
+            MainWindow.Click(sounds);
+            MainWindow.Click(C<Button>(options, "OSApplyButton"));
+            Assert.Equal(new object[] { 0, 1 }, new[] { Setting("Notification sounds enabled"), Setting("EnableSystray") });
+            Assert.False(options.IsStateChanged());
             StandIns.ResetRegistry();
+        }
+
+        [Fact]
+        public void PostalCodeIsAskedOfAUsEnglishUserOfA120VoltAdvancedUpsAndKeptWhileHidden()
+        {
+            string log = StandIns.StartWebServices();
+            int start = Requests(log, 0).Length;
+            const string pot = @"SOFTWARE\DALDARA\PowerChute Personal Edition\3.1.0\POT";
+            string locale = Environment.GetEnvironmentVariable("LC_ALL");
+            // The options screen as MainFrame sets it up, for the user's locale (read by GetUserDefaultLCID).
+            Func<string, OptionsPanel> load = delegate (string lcAll)
+            {
+                Environment.SetEnvironmentVariable("LC_ALL", lcAll);
+                return MainWindow.Get(() =>
+                {
+                    OptionsPanel panel = new OptionsPanel();
+                    panel.SetResourceManagerHandle(PowerChuteCS.PowerChuteCS.ResourceManager);
+                    panel.OSUpdateUI();
+                    return panel;
+                });
+            };
+            try
+            {
+                OptionsPanel options = load("en_US.UTF-8");
+                TextBox code = C<TextBox>(options, "OSZipCodeTextBox");
+                Assert.True(MainWindow.Get(() => code.Visible));
+                MainWindow.Click(C<CheckBox>(options, "OSDataColleCheckBox"));
+                MainWindow.Run(delegate { code.Text = "12345"; });
+                MainWindow.Click(C<Button>(options, "OSApplyButton"));
+                Assert.Equal("12345", Setting("ZipCode", pot));
+                Assert.True(MainWindow.Until(() => Requests(log, start, "/pcpe/registration/updatepostalcode.cfm\tPostalCode=12345\t").Length == 1));
+                MainWindow.Run(options.Dispose);
+
+                // Elsewhere the box is hidden, and Apply keeps the stored code.
+                options = load("de_DE.UTF-8");
+                Assert.False(MainWindow.Get(() => C<TextBox>(options, "OSZipCodeTextBox").Visible));
+                MainWindow.Click(C<CheckBox>(options, "OSNotSoundcheckBox"));
+                MainWindow.Click(C<Button>(options, "OSApplyButton"));
+                Assert.Equal("12345", Setting("ZipCode", pot));
+                MainWindow.Run(options.Dispose);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("LC_ALL", locale);
+                StandIns.ResetRegistry();
+            }
         }
 
         [Fact]
