@@ -373,6 +373,8 @@ namespace Tests
             MainWindow.Click(C<Button>(options, "OSApplyButton"));
             Assert.Equal(new object[] { 0, 1 }, new[] { Setting("Notification sounds enabled"), Setting("EnableSystray") });
             Assert.False(options.IsStateChanged());
+            // With automatic updates on, that Apply registered the UPS too; awaited before the reset.
+            Assert.True(MainWindow.Until(() => Requests(log, registered, "/pcpe/registration/registerups.cfm").Length == 2));
             StandIns.ResetRegistry();
         }
 
@@ -414,6 +416,8 @@ namespace Tests
                 MainWindow.Click(C<Button>(options, "OSApplyButton"));
                 Assert.Equal("12345", Setting("ZipCode", pot));
                 MainWindow.Run(options.Dispose);
+                // Each Apply registered the UPS as well, the first twice; awaited before the reset.
+                Assert.True(MainWindow.Until(() => Requests(log, start, "/pcpe/registration/registerups.cfm").Length == 3));
             }
             finally
             {
