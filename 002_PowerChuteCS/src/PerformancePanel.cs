@@ -759,36 +759,29 @@ namespace PowerChuteCS
                 duration_gt_24Hr = true;
                 k = 1;
             }
-            // The sums are already carried above, so extra and extra1 come out at 0 here.
             if (sec >= 0)
             {
-                int extra = sec / 60;
-                sec = sec % 60;
-
-                int extra1 = min / 60;
-                min = min % 60;
-
-                if (extra1 > 0 || hour > 0)
+                if (hour > 0)
                 {
                     if (k == 1)
                         strBuilder.Append(strComma);
 
-                    if (hour + extra1 == 1)
+                    if (hour == 1)
                     {
-                        strBuilder.Append((hour + extra1) + " " + strHour);
+                        strBuilder.Append(hour + " " + strHour);
                     }
                     else
                     {
-                        strBuilder.Append((hour + extra1) + " " + strHours);
+                        strBuilder.Append(hour + " " + strHours);
                     }
                     k = 2;
                 }
-                if (extra > 0 || min > 0)
+                if (min > 0)
                 {
                     if (k >= 1)
                         strBuilder.Append(strComma);
 
-                    FormatString(min + extra, strMinute);
+                    FormatString(min, strMinute);
                     k = 3;
                 }
                 if (sec > 0 && duration_gt_24Hr == false)
