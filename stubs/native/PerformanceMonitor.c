@@ -6,7 +6,7 @@
  *     yyyy-MM-dd HH:mm:ss Shutdown
  * Lines starting with '#', blank lines and lines that do not read so are passed over.
  * Whether the UPS has a self-test at all is the state file's feature_self_test.
- * Exports are cdecl, as 002_PowerChuteCS declares them; the structs are 002's, all ints laid out
+ * Exports are cdecl, as PowerChuteCS declares them; the structs are PowerChuteCS's, all ints laid out
  * sequentially in exactly this field order.
  */
 #include <time.h>

@@ -1,6 +1,6 @@
 /*
  * Stand-in for drvutil.dll (UPS presence and hibernation checks), read from the simulated UPS's
- * files (see upsfiles.h). Exports as 004_ValidateUPS and RuntimePanel.cs declare them: each
+ * files (see upsfiles.h). Exports as ValidateUPS and RuntimePanel.cs declare them: each
  * returns a C# bool, which is marshalled as a 4-byte Win32 BOOL, so int here (cdecl, the only
  * convention on x86-64 Linux).
  */

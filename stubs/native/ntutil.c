@@ -1,7 +1,7 @@
 /*
  * Stand-in for ntutil.dll (installing and removing the UPS's device driver). The installed state
  * is the flag file driver.installed (1 or 0) beside the simulated UPS's state file (upsfiles.h).
- * Exports as 004_ValidateUPS declares them: Int64 results, cdecl.
+ * Exports as ValidateUPS declares them: Int64 results, cdecl.
  */
 #include <stdint.h>
 #include <sys/stat.h>

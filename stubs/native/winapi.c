@@ -1,7 +1,7 @@
 /*
  * Stand-in for the Windows API calls the main program makes: kernel32's GetUserDefaultLCID and
  * GetDiskFreeSpaceExA, user32's ShowWindowAsync, answered from this machine. Signatures as
- * 002_PowerChuteCS declares them (GetDiskFreeSpaceExA returns a C# long there).
+ * PowerChuteCS declares them (GetDiskFreeSpaceExA returns a C# long there).
  */
 #include <stdint.h>
 #include <string.h>
