@@ -52,8 +52,8 @@ namespace BelraRix
       /// <summary>
       /// Gets the update url and Launch it in a default  browser
       /// </summary>
-      /// <param name="args"> commandling args</param>
-      static void Checkupdates(string args)
+      /// <param name="option"> the command-line switch</param>
+      static void Checkupdates(string option)
       {
          string strResponse = string.Empty;
 
@@ -68,7 +68,7 @@ namespace BelraRix
 
             if (!String.IsNullOrEmpty(strResponse))
             {
-               if (args.Equals(CheckUpdates.strWithPrompt))
+               if (option.Equals(CheckUpdates.strWithPrompt))
                {
                   string[] urlArray = strResponse.Split(Constants.delimeterChar);
                   Uri updateUri;
@@ -80,7 +80,7 @@ namespace BelraRix
                      LaunchWebSite(updateUri.AbsoluteUri);
                   }
                }
-               else if (args.Equals(CheckUpdates.strSilently))
+               else if (option.Equals(CheckUpdates.strSilently))
                {
                   // check if PC PE process is running
                   if (IsProcessRunning("apcsystray"))
@@ -177,7 +177,7 @@ namespace BelraRix
       {
          RegistryKey key = null;
          String strServer = String.Empty;
-         String strKeyName = String.Empty;
+         String strRegisterUrl = String.Empty;
          String productName = String.Empty;
          String productVersion = String.Empty;
          string productLanguage = String.Empty;
@@ -222,19 +222,19 @@ namespace BelraRix
 
             if (bIsUpdate)
             {
-               strKeyName = (string)key.GetValue(Constants.registerUpdate);
+               strRegisterUrl = (string)key.GetValue(Constants.registerUpdate);
                initialQueryString = initialQueryString + Constants.AMPERSAND_STR + Constants.UpdateVersion + updateVersion;
             }
             else
             {
-               strKeyName = (string)key.GetValue(Constants.registerProduct);
+               strRegisterUrl = (string)key.GetValue(Constants.registerProduct);
             }
 
 
             key.Close();
 
             //register the product/update with the web server
-            strResponse = ServiceRequest.PostData(strServer, strKeyName, initialQueryString);
+            strResponse = ServiceRequest.PostData(strServer, strRegisterUrl, initialQueryString);
 
             if(strResponse.Contains("1"))
             {
