@@ -87,7 +87,7 @@ namespace ValidateUPS
                 {
                     // When hibernation is already enabled, only the stored HibernationState is set
                     // to 1 and powercfg is not run.
-                    if (IsHibernationEnabled() == true)
+                    if (IsHibernationEnabled())
                     {
                         EnableHibernation(1);
                         return 0;
@@ -118,8 +118,8 @@ namespace ValidateUPS
                 }
                 else if (args[0].Equals("CLOSE"))
                 {
-                    ManagementObjectSearcher searcher2 = new ManagementObjectSearcher("select * from Win32_Process where Name = 'PowerChute.exe'");
-                    ManagementObjectCollection collection = searcher2.Get();
+                    ManagementObjectSearcher searcher = new ManagementObjectSearcher("select * from Win32_Process where Name = 'PowerChute.exe'");
+                    ManagementObjectCollection collection = searcher.Get();
                     // Exit code 3 means at least one PowerChute.exe process is running; 0 means
                     // none was found.
                     if (collection.Count > 0)
@@ -136,8 +136,7 @@ namespace ValidateUPS
                     RegistryKey key = Registry.LocalMachine;
                     // IntPtr.Size is 8 only in a 64-bit process, so the Wow6432Node path is used
                     // there to reach the 32-bit registry view of the application's settings.
-                    int bitwidth = IntPtr.Size;
-                    if (bitwidth == 8)
+                    if (IntPtr.Size == 8)
                     {
                         if (key != null)
                         {
@@ -181,8 +180,7 @@ namespace ValidateUPS
         {
             RegistryKey key = Registry.LocalMachine;
 
-            int bitwidth = IntPtr.Size;
-            if (bitwidth == 8)
+            if (IntPtr.Size == 8)
             {
                 if (key != null)
                 {
@@ -214,8 +212,7 @@ namespace ValidateUPS
             RegistryKey key = Registry.LocalMachine;
             Object value = 0;
 
-            int bitwidth = IntPtr.Size;
-            if (bitwidth == 8)
+            if (IntPtr.Size == 8)
             {
                 if (key != null)
                 {
