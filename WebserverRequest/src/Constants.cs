@@ -16,12 +16,6 @@ namespace WebserverRequest
         internal const string productDetailsRegKey = @"SOFTWARE\DALDARA\PowerChute Personal Edition\3.1.0";
         internal const string potRegKey = @"SOFTWARE\DALDARA\PowerChute Personal Edition\3.1.0\POT";
 
-        /// <summary>
-        /// Same path as settingsRegKey; RegisterCustomer reads product language and country through
-        /// this name.
-        /// </summary>
-        internal const string settingHivePath = @"SOFTWARE\DALDARA\PowerChute Personal Edition\3.1.0\Settings";
-
         internal const string customerID = "CustomerID";
         internal const string daldaraWebServer = "DaldaraWebServer";
         internal const string registerCustomerUrl = "RegisterCustomer";
@@ -63,7 +57,7 @@ namespace WebserverRequest
         internal const char paramAmpDelimeter = '&';
         internal const char paramEqDelimeter = '=';
         internal const char period = '.';
-        internal const string columnstr = ":";
+        internal const string colonstr = ":";
         internal const string hipenstr = "-";
 
         internal const string HTTP = "http://";
@@ -88,11 +82,6 @@ namespace WebserverRequest
 
 
 
-        /// <summary>
-        /// Same text as daldaraWebServer and autoUpdates.
-        /// </summary>
-        internal const string httpServer = "DaldaraWebServer";
-        internal const string httpAutoUpdateUrl = "AutoUpdates";
         // Register ups URL
         internal const string registerUps = "RegisterUps";
     }

@@ -35,7 +35,7 @@ namespace WebserverRequest
 
         public struct SYSTEM_INFO
         {
-            public uint dwOwid;
+            public uint dwOemId;
             public uint dwPageSize;
             public uint lpMinimumApplicationAddress;
             public uint lpMaximumApplicationAddress;
@@ -44,7 +44,7 @@ namespace WebserverRequest
             public uint dwProcessorType;
             public uint dwAllocationGranularity;
             public uint dwProcessorLevel;
-            public uint deProcessorRevision;
+            public uint dwProcessorRevision;
         }
 
         /// <summary>
@@ -208,7 +208,7 @@ namespace WebserverRequest
                 webserviceKey.Close();
             }
             // CustomerID is always the last field and is always encoded, even when it is "0".
-            postData = postData + Constants.strCustomerID + Encode(customerID); ;
+            postData = postData + Constants.strCustomerID + Encode(customerID);
 
             return SendWebRequest(strServer, strURL, postData);
 
@@ -403,7 +403,7 @@ namespace WebserverRequest
         /// </summary>
         public static string RegisterCustomer()
         {
-            string strWebsererName = string.Empty;
+            string strWebServerName = string.Empty;
             string strRegisterURL = string.Empty;
             string sDataToPost = string.Empty;
             RegistryKey localKey = null;
@@ -413,9 +413,9 @@ namespace WebserverRequest
                 int? OsArchitecture = GetOsArchitecture();
 
                 string macAddress = GetMac();
-                if (macAddress.Contains(Constants.columnstr))
+                if (macAddress.Contains(Constants.colonstr))
                 {
-                    macAddress = macAddress.Replace(Constants.columnstr, string.Empty);
+                    macAddress = macAddress.Replace(Constants.colonstr, string.Empty);
                 }
                 if (macAddress.Contains(Constants.hipenstr))
                 {
@@ -425,11 +425,11 @@ namespace WebserverRequest
                 // which gives 112394521950. An empty MAC throws FormatException.
                 long intCustomerID = long.Parse(macAddress, System.Globalization.NumberStyles.HexNumber);
 
-                localKey = Registry.LocalMachine.OpenSubKey(Constants.settingHivePath);
+                localKey = Registry.LocalMachine.OpenSubKey(Constants.settingsRegKey);
                 string productLang = (string)localKey.GetValue(Constants.productLanguage);
                 localKey.Close();
 
-                localKey = Registry.LocalMachine.OpenSubKey(Constants.settingHivePath);
+                localKey = Registry.LocalMachine.OpenSubKey(Constants.settingsRegKey);
                 string countryname = (string)localKey.GetValue(Constants.CountryName);
                 localKey.Close();
                 // A missing CurrentCountryInfo value is null here and throws, which aborts
@@ -449,8 +449,7 @@ namespace WebserverRequest
                                 + Constants.strAmpSand + Constants.strproductLanguage + Encode(productLang);
 
                 // Only added when Windows reports a service pack.
-                string osPackName = string.Empty;
-                osPackName = System.Environment.OSVersion.ServicePack;
+                string osPackName = System.Environment.OSVersion.ServicePack;
 
                 if (!string.IsNullOrEmpty(osPackName))
                 {
@@ -467,7 +466,7 @@ namespace WebserverRequest
 
                 if (localKey != null)
                 {
-                    strWebsererName = (string)localKey.GetValue(Constants.daldaraWebServer);
+                    strWebServerName = (string)localKey.GetValue(Constants.daldaraWebServer);
                     strRegisterURL = (string)localKey.GetValue(Constants.registerCustomerUrl);
                     localKey.Close();
                 }
@@ -506,7 +505,7 @@ namespace WebserverRequest
             {
                 throw ex;
             }
-            return SendWebRequest(strWebsererName, strRegisterURL, sDataToPost);
+            return SendWebRequest(strWebServerName, strRegisterURL, sDataToPost);
         }
 
         /// <summary>
@@ -516,7 +515,7 @@ namespace WebserverRequest
         public static string Checkupdates()
         {
             string ret = string.Empty;
-            string strWebsererName = string.Empty;
+            string strWebServerName = string.Empty;
             string strCheckUpdatesURL = string.Empty;
             string productName = string.Empty;
             string productVersion = string.Empty;
@@ -530,7 +529,7 @@ namespace WebserverRequest
                 {
                     throw new NullReferenceException("Opening registry key for WebServices is faild");
                 }
-                strWebsererName = (string)localKey.GetValue(Constants.daldaraWebServer);
+                strWebServerName = (string)localKey.GetValue(Constants.daldaraWebServer);
 
                 strCheckUpdatesURL = (string)localKey.GetValue(Constants.autoUpdates);
                 localKey.Close();
@@ -551,7 +550,7 @@ namespace WebserverRequest
                 string strSendStr = Constants.strProductName + productName + Constants.strAmpSand + Constants.strProductVersion + productVersion;
                 // Goes through EncodeAndSendWebRequest, so the customer ID is checked or
                 // registered first.
-                ret = EncodeAndSendWebRequest(strWebsererName, strCheckUpdatesURL, strSendStr);
+                ret = EncodeAndSendWebRequest(strWebServerName, strCheckUpdatesURL, strSendStr);
             }
 
             catch (Exception e)
@@ -580,11 +579,10 @@ namespace WebserverRequest
                 ComputerInfo computerInfo = new ComputerInfo();
 
                 osName = computerInfo.OSFullName;
-                string operatingSystem=osName;
-                for (int index = 0; index < operatingSystem.Length; index++)
+                for (int index = 0; index < osName.Length; index++)
                 {
                     // Removing the UTF characters
-                    char character = operatingSystem[index];
+                    char character = osName[index];
                     if (!(char.IsSymbol(character)))
                     {
                         builderOSName.Append(character);
@@ -609,18 +607,18 @@ namespace WebserverRequest
             string strSearchstring = @"SELECT Architecture FROM Win32_Processor";
             try
             {
-                ManagementObjectSearcher searchNetworkAdapterConfiguration = new ManagementObjectSearcher(strSearchstring);
-                ManagementObjectCollection networkConfigurationCollection = searchNetworkAdapterConfiguration.Get();
+                ManagementObjectSearcher searchProcessor = new ManagementObjectSearcher(strSearchstring);
+                ManagementObjectCollection processorCollection = searchProcessor.Get();
                 
-                foreach (ManagementObject objMO in networkConfigurationCollection)
+                foreach (ManagementObject objMO in processorCollection)
                 {
                     archType = objMO[@"Architecture"].ToString();
 
                     //  dispose the object
                     objMO.Dispose();
                 }
-                networkConfigurationCollection.Dispose();
-                searchNetworkAdapterConfiguration.Dispose();
+                processorCollection.Dispose();
+                searchProcessor.Dispose();
 
                 osArch = Convert.ToInt32(archType);             
             }
@@ -639,7 +637,7 @@ namespace WebserverRequest
         {          
 
             int year = (manfactDate /512) + 1980;
-            int month = unchecked((manfactDate & 0x1E0) >> 5);
+            int month = (manfactDate & 0x1E0) >> 5;
             int day = (manfactDate & 0X1F);
             string stringdate=  year.ToString() + @"-" + month.ToString() + @"-" + day.ToString();
 
@@ -651,13 +649,12 @@ namespace WebserverRequest
         {
             RegistryKey localKey = null;
             string model = string.Empty;
-            string firmwre = string.Empty;
+            string firmware = string.Empty;
             string usbFirmware = string.Empty;
-            string uniqueProtocol = string.Empty;
             string serialNo = string.Empty;
             string HttpServer = string.Empty;
             string HttpRegUpsUrl = string.Empty;
-            string uniqueProtocolVer = string.Empty;
+            string firmwareVersion = string.Empty;
             // integers to receive battery and UPS manufacture date information
             int mfgDate = 0;
             int battMfgDate = 0;
@@ -678,7 +675,7 @@ namespace WebserverRequest
                 {
                     model = (string)localKey.GetValue(Constants.upsModel);
                     serialNo = (string) localKey.GetValue(Constants.upsSerialNumber);
-                    firmwre = (string)localKey.GetValue(Constants.upsFirmware);
+                    firmware = (string)localKey.GetValue(Constants.upsFirmware);
                     usbFirmware = (string)localKey.GetValue(Constants.usbFirmware);
                     // The cast needs DWORD values; a missing value or a value of another type
                     // throws and aborts the registration.
@@ -686,7 +683,7 @@ namespace WebserverRequest
                     battMfgDate = (int) localKey.GetValue(Constants.upsBatteryManufactureDate);
 
                     // Both firmware strings are sent as one comma-joined field.
-                    uniqueProtocolVer = firmwre.Trim() + @"," + usbFirmware.Trim();
+                    firmwareVersion = firmware.Trim() + @"," + usbFirmware.Trim();
                 }             
             }
             catch (Exception e)
@@ -700,7 +697,6 @@ namespace WebserverRequest
                     localKey.Close();
                 }
             }
-            string registerUpsRetVal = null;
             try
             {
                 string battDate = GetFormatedDate(battMfgDate);
@@ -723,7 +719,7 @@ namespace WebserverRequest
 
                 strRegiBuilder.Append(Constants.upsFirmwareVersion);
                 strRegiBuilder.Append(Constants.EQUALSIGN_STR);
-                strRegiBuilder.Append(uniqueProtocolVer);
+                strRegiBuilder.Append(firmwareVersion);
                 strRegiBuilder.Append(Constants.strAmpSand);
 
                 strRegiBuilder.Append(Constants.upsManufacture);
@@ -739,7 +735,7 @@ namespace WebserverRequest
                 // Nothing is posted unless both the server and the registration path are set.
                 if (!string.IsNullOrEmpty(HttpServer) && !string.IsNullOrEmpty(HttpRegUpsUrl))
                 {
-                    registerUpsRetVal = ServiceRequest.PostData(HttpServer, HttpRegUpsUrl, sDataToPost);
+                    ServiceRequest.PostData(HttpServer, HttpRegUpsUrl, sDataToPost);
                 }
             }
             catch (Exception e)
