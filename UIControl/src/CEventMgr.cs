@@ -89,24 +89,13 @@ namespace UIControl
 
         public unsafe bool IsDevicePresent()
         {
-            bool result = false;
-            if (Module1.IsDevicePresent(initComms.eventGen))
-            {
-                result = true;
-            }
-            return result;
+            return Module1.IsDevicePresent(initComms.eventGen);
         }
 
         public bool IsAdmin()
         {
-            bool result = false;
-            int num = IsUserAdmin();
             // Only exactly 1 means admin; every other result gives false.
-            if (num == 1)
-            {
-                result = true;
-            }
-            return result;
+            return IsUserAdmin() == 1;
         }
 
         // Indexed by the device's event codes (CEvents).

@@ -164,9 +164,7 @@ namespace UIControl
         public bool MGDIsWorkerProcessRunning()
         {
             // Only a result of exactly 1 counts as running; any other value gives false.
-            bool flag = events.IsWorkerProcessRunning() == 1;
-            bool result = flag;
-            return result;
+            return events.IsWorkerProcessRunning() == 1;
         }
 
         public bool MGDIsACPresent()
