@@ -386,7 +386,7 @@ namespace PowerChuteCS
                 //Create  a text file with default file name
                 file = new System.IO.StreamWriter(TSSaveFileDialog.FileName);
                 //write the UI data into the text file
-                if (TSLostCommMsglabel.Visible ==true)
+                if (TSLostCommMsglabel.Visible)
                 {
                     file.Write(TSLostCommMsglabel.Text);
                     file.Write(System.Environment.NewLine); 
@@ -416,7 +416,7 @@ namespace PowerChuteCS
             
                 // Self-test rows are written only while visible, which mirrors the feature check in
                 // TSUpdateUI.
-                if (TSSelfTestDateLabel.Visible == true)
+                if (TSSelfTestDateLabel.Visible)
                 {
                     file.Write(TSSelfTestDateLabel.Text);
                     file.Write("\t"); file.Write("\t"); 
@@ -464,7 +464,7 @@ namespace PowerChuteCS
             {
                 TSMsgTextBox.BackColor = System.Drawing.SystemColors.Window;
                 TSSaveButton.UseVisualStyleBackColor = true;                
-                this.BackColor = System.Drawing.Color.White;;
+                this.BackColor = System.Drawing.Color.White;
                 //Text box.                
                 TSMsgTextBox.BackColor = System.Drawing.SystemColors.Window;
 
@@ -495,7 +495,7 @@ namespace PowerChuteCS
             {
                 TSMsgTextBox.BackColor = System.Drawing.Color.White;
                 TSSaveButton.UseVisualStyleBackColor = true;
-                this.BackColor = System.Drawing.Color.White;;
+                this.BackColor = System.Drawing.Color.White;
                 //Text box.                
                 TSMsgTextBox.BackColor = System.Drawing.Color.White;
                 // Container.
