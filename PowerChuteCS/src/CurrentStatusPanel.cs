@@ -288,7 +288,7 @@ namespace PowerChuteCS
                     CSElectricalPowerPictureBox.Image = Properties.Resources.Battery;
                 }
                 string csTodayNoOfWatts = cs_resourceManager.GetString("IDS_EU_TODAY_RESULT");
-                CSEnergyUsageResultLabel.Text = String.Format(csTodayNoOfWatts, dLoadWh * 24);
+                CSEnergyUsageResultLabel.Text = String.Format(csTodayNoOfWatts, dLoadWh * UIHelper.DALDARA_HOURS_PER_DAY);
 
                 bool chargerFailChargingFlag = false;
                 bool internalCommsFlag = false;
