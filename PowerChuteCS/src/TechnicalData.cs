@@ -55,12 +55,12 @@ namespace PowerChuteCS
 
 
 
-        public TechnicalData(ResourceManager temp)
+        public TechnicalData(ResourceManager resourceManager)
         {
 
             // This manager supplies only the "unknown" fallback text. The unit names come from the
             // manager passed to each method.
-            technicalData_resourceManager = temp;
+            technicalData_resourceManager = resourceManager;
 
             init();
 
