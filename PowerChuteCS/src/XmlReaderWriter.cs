@@ -61,7 +61,7 @@ namespace PowerChuteCS
                 string procNameAttrKeyValue, procNameAttrValValue;
                 string procOwnerAttrKeyValue, procOwnerAttrValValue;
                 string procSessionOwnerAttrKeyValue;
-                string procIsAdminAttrValValue;
+                string procSessionAttrValValue;
 
                 String PowerChuteConfigFolderPath;
                 String driveName = appInstallPath.Substring(0, 3);
@@ -174,10 +174,10 @@ namespace PowerChuteCS
 
                     //Create Process Session Key
                     procSessionOwnerAttrKeyValue = XML_NODE_NAME_SESSION;
-                    procIsAdminAttrValValue = sessionID.ToString();
+                    procSessionAttrValValue = sessionID.ToString();
 
                     xProcSessionKeyAttr.Value = procSessionOwnerAttrKeyValue;
-                    xProcSessionValAttr.Value = procIsAdminAttrValValue;
+                    xProcSessionValAttr.Value = procSessionAttrValValue;
 
                     xProcSessionAttr.Attributes.Append(xProcSessionKeyAttr);
                     xProcSessionAttr.Attributes.Append(xProcSessionValAttr);
@@ -194,10 +194,10 @@ namespace PowerChuteCS
 
                     //Create Process Is Admin Key
                     string procIsAdminAttrKeyValue = XML_NODE_NAME_ISADMIN;
-                    string procIsAdminAttrValValue1 = blnIsAdmin.ToString();
+                    string procIsAdminAttrValValue = blnIsAdmin.ToString();
 
                     xProcIsAdminKeyAttr.Value = procIsAdminAttrKeyValue;
-                    xProcIsAdminValAttr.Value = procIsAdminAttrValValue1;
+                    xProcIsAdminValAttr.Value = procIsAdminAttrValValue;
 
                     xProcIsAdminAttr.Attributes.Append(xProcIsAdminKeyAttr);
                     xProcIsAdminAttr.Attributes.Append(xProcIsAdminValAttr);
