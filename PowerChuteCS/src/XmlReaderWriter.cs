@@ -55,7 +55,7 @@ namespace PowerChuteCS
                 XmlDocument xDoc = new XmlDocument();
                 xDoc.XmlResolver = null;
                 XmlNode processDataElement = null;
-                XmlNode xAttr = null;
+                XmlNode xProcessNode = null;
 
                 string procIdAttrKeyVal, procIdAttrValValue;
                 string procNameAttrKeyValue, procNameAttrValValue;
@@ -100,8 +100,8 @@ namespace PowerChuteCS
 
                 #region CreateNewProcessNode
 
-                xAttr = xDoc.CreateElement(XML_NODE_NAME_PROCESS);
-                processDataElement.AppendChild(xAttr);
+                xProcessNode = xDoc.CreateElement(XML_NODE_NAME_PROCESS);
+                processDataElement.AppendChild(xProcessNode);
 
                 #endregion
 
@@ -122,7 +122,7 @@ namespace PowerChuteCS
                     xProcIdAttr.Attributes.Append(xProcIdKeyAttr);
                     xProcIdAttr.Attributes.Append(xProcIdValAttr);
 
-                    xAttr.AppendChild(xProcIdAttr);
+                    xProcessNode.AppendChild(xProcIdAttr);
                 #endregion
 
                 #region CreateProcName
@@ -142,7 +142,7 @@ namespace PowerChuteCS
                     xProcNameAttr.Attributes.Append(xProcNameKeyAttr);
                     xProcNameAttr.Attributes.Append(xProcNameValAttr);
 
-                    xAttr.AppendChild(xProcNameAttr);
+                    xProcessNode.AppendChild(xProcNameAttr);
                 #endregion
 
                 #region CreateProcOwner
@@ -162,7 +162,7 @@ namespace PowerChuteCS
                     xProcOwnerAttr.Attributes.Append(xProcOwnerKeyAttr);
                     xProcOwnerAttr.Attributes.Append(xProcOwnerValAttr);
 
-                    xAttr.AppendChild(xProcOwnerAttr);
+                    xProcessNode.AppendChild(xProcOwnerAttr);
                 #endregion
 
                 #region CreateProcSession
@@ -182,7 +182,7 @@ namespace PowerChuteCS
                     xProcSessionAttr.Attributes.Append(xProcSessionKeyAttr);
                     xProcSessionAttr.Attributes.Append(xProcSessionValAttr);
 
-                    xAttr.AppendChild(xProcSessionAttr);
+                    xProcessNode.AppendChild(xProcSessionAttr);
                 #endregion
 
                 #region CreateProcIsAdmin
@@ -202,7 +202,7 @@ namespace PowerChuteCS
                     xProcIsAdminAttr.Attributes.Append(xProcIsAdminKeyAttr);
                     xProcIsAdminAttr.Attributes.Append(xProcIsAdminValAttr);
 
-                    xAttr.AppendChild(xProcIsAdminAttr);
+                    xProcessNode.AppendChild(xProcIsAdminAttr);
                 #endregion                
 
                 if (fileStream != null)
