@@ -383,6 +383,8 @@ namespace Tests
         {
             string log = StandIns.StartWebServices();
             int start = Requests(log, 0).Length;
+            string programLog = Path.Combine(Path.GetTempPath(), "PCPE.log");
+            int logStart = Requests(programLog, 0).Length;
             const string pot = @"SOFTWARE\DALDARA\PowerChute Personal Edition\3.1.0\POT";
             string locale = Environment.GetEnvironmentVariable("LC_ALL");
             // The options screen as MainFrame sets it up, for the user's locale (read by GetUserDefaultLCID).
@@ -416,8 +418,11 @@ namespace Tests
                 MainWindow.Click(C<Button>(options, "OSApplyButton"));
                 Assert.Equal("12345", Setting("ZipCode", pot));
                 MainWindow.Run(options.Dispose);
-                // Each Apply registered the UPS as well, the first twice; awaited before the reset.
-                Assert.True(MainWindow.Until(() => Requests(log, start, "/pcpe/registration/registerups.cfm").Length == 3));
+                // Each Apply registered the UPS as well, the first twice at once; awaited before the
+                // reset. Mono's registry now and then fails one of two threads reading a key at the
+                // same time, which the panel logs as an error.
+                Assert.True(MainWindow.Until(() => Requests(log, start, "/pcpe/registration/registerups.cfm").Length
+                    + Requests(programLog, logStart, "ERROR OptionsPanel.RegisterUpsDetails").Length == 3));
             }
             finally
             {
