@@ -295,12 +295,12 @@ namespace PowerChuteCS
         /// <summary>
         /// Order matters. The wait dialog is started on a thread-pool thread through BeginInvoke,
         /// and its ShowDialog blocks there. The request is then built and posted on the UI thread.
-        /// Any exception skips the remaining steps and sets flag, so the finally block shows the
+        /// Any exception skips the remaining steps and sets submitFailed, so the finally block shows the
         /// error dialog instead of closing the form.
         /// </summary>
         private void SFSecondSubmitButton_Click(object sender, System.EventArgs e)
 		{
-            bool flag = false;
+            bool submitFailed = false;
             WebRequest objServerRequest = null;
             string requestString = null;
             CloseWaitDlg cwd = null;
@@ -344,7 +344,7 @@ namespace PowerChuteCS
             catch (Exception error)
             {
                 UIHelper.logger.LogError("FeedbackForm", "SFSecondSubmitButton_Click", error, error.Message);
-                flag = true;
+                submitFailed = true;
             }
             finally
             {
@@ -365,9 +365,9 @@ namespace PowerChuteCS
                     if(call_fileshow_dlg != null)
                         if(call_fileshow_dlg.IsCompleted == true)
                             show_feedback.EndInvoke(call_fileshow_dlg);
-                    if (flag == true)
+                    if (submitFailed == true)
                     {
-                        flag = false;
+                        submitFailed = false;
                         this.ShowSubmitFeedbackDialog(true);
                         // Mono enables the windows a dialog disabled only when it is closed, not when hidden.
                         this.Close();
@@ -454,14 +454,12 @@ namespace PowerChuteCS
             string phone = string.Empty;
             string email = string.Empty;
             string country = string.Empty;
-            string country1 = string.Empty;
 
             // Country and contact fields are filled only when the user asked to be contacted.
             // Otherwise they are sent with empty values.
             if (SFSecondContactMeCheckBox.Checked == true)
             {
-                country1 = RegionInfo.CurrentRegion.ToString();
-                country = Encode(country1);
+                country = Encode(RegionInfo.CurrentRegion.ToString());
                 name = Encode(SFSecondNameResultTextBox.Text);
                 phone = Encode(SFSecondPhoneResultTextBox.Text);
                 email = Encode(SFSecondEmailResultTextBox.Text);
@@ -542,20 +540,20 @@ namespace PowerChuteCS
             // value.
             string encFirmAndUsbVersion = Encode(firmwareversion + "," + usbFirmVersion).Trim();
             encFirmAndUsbVersion = encFirmAndUsbVersion.Replace("\0", string.Empty);
-            int tempvalue = (int)rHandler.GetRegKeyValue("UPSBatteryManufacture", tempKeyHandle);
+            int packedBatteryDate = (int)rHandler.GetRegKeyValue("UPSBatteryManufacture", tempKeyHandle);
             // Bits are unpacked from the stored int: year = 1980 + value / 512, month = bits 5–8
             // (value & 480, divided by 32), day = bits 0–4 (value & 31). For example 15567 =
             // 30*512 + 6*32 + 15 gives 2010-06-15. A month or day of 0, as from a stored 0, makes
             // DateTime throw ArgumentOutOfRangeException, which ends the submit in its error
             // dialog.
-            DateTime date1 = new DateTime(1980 + (tempvalue / 512), ((tempvalue & 480) /32), tempvalue & 31);
+            DateTime date1 = new DateTime(1980 + (packedBatteryDate / 512), ((packedBatteryDate & 480) /32), packedBatteryDate & 31);
             String datestring1 = date1.ToString("yyyy-MM-dd");
             string encBatteryReplDate = Encode(datestring1);
 
-            int tempvalue2 = (int)rHandler.GetRegKeyValue("UPSManufacture", tempKeyHandle);
+            int packedManufactureDate = (int)rHandler.GetRegKeyValue("UPSManufacture", tempKeyHandle);
 
             // Uses the same year/month/day bit layout as the battery date above.
-            DateTime date2 = new DateTime(1980 + (tempvalue2 / 512), ((tempvalue2 & 480) /32), tempvalue2 & 31);
+            DateTime date2 = new DateTime(1980 + (packedManufactureDate / 512), ((packedManufactureDate & 480) /32), packedManufactureDate & 31);
             String datestring2 = date2.ToString("yyyy-MM-dd");
             string encMenufactureDate = Encode(datestring2);
 
@@ -618,10 +616,10 @@ namespace PowerChuteCS
         {
             string macAddress = string.Empty;
             string queryString = "SELECT MacAddress FROM Win32_NetworkAdapterConfiguration WHERE IPEnabled = 'TRUE'";
-            ManagementObjectSearcher objManagementObjectSearcher1;
+            ManagementObjectSearcher searcher;
             ManagementObjectCollection objManagmentObjColl;
-            objManagementObjectSearcher1 = new ManagementObjectSearcher(queryString);
-            objManagmentObjColl = objManagementObjectSearcher1.Get();
+            searcher = new ManagementObjectSearcher(queryString);
+            objManagmentObjColl = searcher.Get();
             foreach (ManagementObject objManagmentObj in objManagmentObjColl)
             {
                 macAddress = objManagmentObj["MacAddress"].ToString();
