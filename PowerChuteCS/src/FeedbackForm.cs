@@ -210,7 +210,7 @@ namespace PowerChuteCS
             {
                 // Registry values are loaded only on the first Next, so text typed before going
                 // Back and Next again is kept.
-                if (blnFirstTime == true)
+                if (blnFirstTime)
                 {
                     blnFirstTime = false;
                     RegistryKey tempKeyHandle;
@@ -267,7 +267,7 @@ namespace PowerChuteCS
 
 		private void SFSecondContactMeCheckBox_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if(SFSecondContactMeCheckBox.Checked == true)
+			if(SFSecondContactMeCheckBox.Checked)
 			{
 				this.SFSecondNameResultTextBox.Enabled = true;
 				this.SFSecondPhoneResultTextBox.Enabled = true;
@@ -281,7 +281,7 @@ namespace PowerChuteCS
                 this.SFSecondEmailResultTextBox.Enabled = false;
                 // Without contact details a need-help comment cannot be submitted, which matches
                 // the rule in CheckForEmptyTextBoxesAndEnableSubmitButton.
-                if (SFSNeedHelpRadioButton.Checked == true)
+                if (SFSNeedHelpRadioButton.Checked)
                 {
                     this.SFSecondSubmitButton.Enabled = false;
                 }
@@ -363,9 +363,9 @@ namespace PowerChuteCS
                     // IsCompleted, so the UI thread never blocks waiting on it.
                     System.Threading.Thread.Sleep(500);
                     if(call_fileshow_dlg != null)
-                        if(call_fileshow_dlg.IsCompleted == true)
+                        if(call_fileshow_dlg.IsCompleted)
                             show_feedback.EndInvoke(call_fileshow_dlg);
-                    if (submitFailed == true)
+                    if (submitFailed)
                     {
                         submitFailed = false;
                         this.ShowSubmitFeedbackDialog(true);
@@ -457,7 +457,7 @@ namespace PowerChuteCS
 
             // Country and contact fields are filled only when the user asked to be contacted.
             // Otherwise they are sent with empty values.
-            if (SFSecondContactMeCheckBox.Checked == true)
+            if (SFSecondContactMeCheckBox.Checked)
             {
                 country = Encode(RegionInfo.CurrentRegion.ToString());
                 name = Encode(SFSecondNameResultTextBox.Text);
@@ -473,22 +473,22 @@ namespace PowerChuteCS
             string FeedbackType = string.Empty;
             // Feedback type codes sent to the server are 3 for need help, 4 for suggestion and 5
             // for other queries. With no button checked the field is empty.
-            if (SFSNeedHelpRadioButton.Checked == true)
+            if (SFSNeedHelpRadioButton.Checked)
             {
                 FeedbackType = 3.ToString();
             }
-            else if (SFSSuggestionRadioButton.Checked == true)
+            else if (SFSSuggestionRadioButton.Checked)
             {
                 FeedbackType = 4.ToString();
             }
-            else if (SFSQueriesRadioButton.Checked == true)
+            else if (SFSQueriesRadioButton.Checked)
             {
                 FeedbackType = 5.ToString();
             }
             string encFeedbackType = Encode(FeedbackType);
             string encFeedbackText = Encode(SFSTextBox.Text);
             int IncludeTs = 0;
-            if (SFSecondConfigurationCheckbox.Checked == true)
+            if (SFSecondConfigurationCheckbox.Checked)
             {
                 IncludeTs = 1;
             }
@@ -665,7 +665,7 @@ namespace PowerChuteCS
             {
                 if (MACAddress == string.Empty) // only return MAC Address from first card
                 {
-                    if ((bool)objMO["IPEnabled"] == true) MACAddress = objMO["MacAddress"].ToString();
+                    if ((bool)objMO["IPEnabled"]) MACAddress = objMO["MacAddress"].ToString();
                 }
                 objMO.Dispose();
             }
@@ -766,7 +766,7 @@ namespace PowerChuteCS
                     (e.KeyValue == (int)Keys.Left) || 
                     (e.KeyValue == (int)Keys.Right) ||
                     (e.KeyValue == (int)Keys.Space)) || 
-                    (e.KeyValue == (int)Keys.Tab)) == true)  
+                    (e.KeyValue == (int)Keys.Tab)))  
                 {
                     if (e.KeyValue == (int)Keys.Oemplus)
                     {
@@ -802,13 +802,13 @@ namespace PowerChuteCS
 
         private void SetContactDetailsToRegistry()
         {
-            if (SFSecondContactMeCheckBox.Checked == true)
+            if (SFSecondContactMeCheckBox.Checked)
             {
                 RegistryHandler objRegistryhandler = RegistryHandler.GetRegistryHandlerInstance();
                 RegistryKey registryKey = objRegistryhandler.GetRegKeyHandle("Technical Data");
-                objRegistryhandler.SetRegKeyValue("Name", SFSecondNameResultTextBox.Text.ToString(), registryKey);
-                objRegistryhandler.SetRegKeyValue("Phone", SFSecondPhoneResultTextBox.Text.ToString(), registryKey);
-                objRegistryhandler.SetRegKeyValue("Email", SFSecondEmailResultTextBox.Text.ToString(), registryKey);
+                objRegistryhandler.SetRegKeyValue("Name", SFSecondNameResultTextBox.Text, registryKey);
+                objRegistryhandler.SetRegKeyValue("Phone", SFSecondPhoneResultTextBox.Text, registryKey);
+                objRegistryhandler.SetRegKeyValue("Email", SFSecondEmailResultTextBox.Text, registryKey);
             }
         }
 
@@ -849,7 +849,7 @@ namespace PowerChuteCS
                 this.submitFeedbackDialoglabel.Size = new System.Drawing.Size(175, 13);
                 this.submitFeedbackDialoglabel.TabIndex = 0;
 
-                if (errorFlag == true)
+                if (errorFlag)
                 {
                     // okButton
                     this.okButton = new Button();
@@ -914,7 +914,7 @@ namespace PowerChuteCS
         private bool CheckForEmptyTextBoxesAndEnableSubmitButton()
         {
             SFSecondSubmitButton.Enabled = true;
-            if (SFSNeedHelpRadioButton.Checked == true)
+            if (SFSNeedHelpRadioButton.Checked)
             {
                 string myEmailPattern =
                     @"^([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$";
@@ -930,14 +930,7 @@ namespace PowerChuteCS
             }
 
 			// Returns true when any of the three contact fields has text.
-			if(!(SFSecondPhoneResultTextBox.Text.Length <= 0 && SFSecondNameResultTextBox.Text.Length <= 0) || (SFSecondEmailResultTextBox.Text.Length > 0)) 
-			{
-				return true;
-			}
-            else
-            {
-                return false;
-            }
+			return !(SFSecondPhoneResultTextBox.Text.Length <= 0 && SFSecondNameResultTextBox.Text.Length <= 0) || (SFSecondEmailResultTextBox.Text.Length > 0);
 		}
 
         /// <summary>
@@ -946,7 +939,7 @@ namespace PowerChuteCS
         /// </summary>
         private void FeedbackForm_Shown(object sender, EventArgs e)
         {
-            if (blnOkClicked == true)
+            if (blnOkClicked)
             {
                 blnOkClicked = false;
                 this.SFSecondPanel.Visible = true;
