@@ -475,15 +475,15 @@ namespace PowerChuteCS
             // for other queries. With no button checked the field is empty.
             if (SFSNeedHelpRadioButton.Checked)
             {
-                FeedbackType = 3.ToString();
+                FeedbackType = UIHelper.NEED_HELP_WITH_PROBLEM.ToString();
             }
             else if (SFSSuggestionRadioButton.Checked)
             {
-                FeedbackType = 4.ToString();
+                FeedbackType = UIHelper.HAVE_A_SUGGESTION.ToString();
             }
             else if (SFSQueriesRadioButton.Checked)
             {
-                FeedbackType = 5.ToString();
+                FeedbackType = UIHelper.ALL_OTHER_QUERIES.ToString();
             }
             string encFeedbackType = Encode(FeedbackType);
             string encFeedbackText = Encode(SFSTextBox.Text);
