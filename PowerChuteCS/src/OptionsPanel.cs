@@ -67,7 +67,7 @@ namespace PowerChuteCS
         private int AdvancedUps = 0;
         private RegistryHandler regHandler = RegistryHandler.GetRegistryHandlerInstance();
         private RegistryKey regKey = null;
-        private UIControl.CUIControl upsVoltage = MainFrame.GetUIControlObject();
+        private UIControl.CUIControl uiControl = MainFrame.GetUIControlObject();
 
         public OptionsPanel()
         {
@@ -148,7 +148,7 @@ namespace PowerChuteCS
         /// </summary>
         public void DataCollectionEnable()
         {
-            upsVoltage.GetVoltageParams(voltage_params);
+            uiControl.GetVoltageParams(voltage_params);
             int myLCID = GetUserDefaultLCID();
 
             /* Check For US English UPSes */
@@ -309,7 +309,7 @@ namespace PowerChuteCS
             blnConfigurationChanged = false;
             // This runs last so that, for a user who is not an administrator, every control stays
             // disabled whatever the lines above enabled.
-            if (upsVoltage.MGDIsAdmin() == false)
+            if (uiControl.MGDIsAdmin() == false)
             {
                 OSCancelButton.Enabled = false;
                 OSApplyButton.Enabled = false;
@@ -422,9 +422,8 @@ namespace PowerChuteCS
                 // The old registry value is read before it is overwritten below, so the tray
                 // process starts only when the tray was off. Writing first would mean it never
                 // starts.
-                object obj = regHandler.GetRegKeyValue("EnableSystray", regKey);
                 // A missing value reads as 0, as on load.
-                int regvalue = Convert.ToInt32(obj);
+                int regvalue = Convert.ToInt32(regHandler.GetRegKeyValue("EnableSystray", regKey));
                 /* Start DaldaraSystray if not running  */
                 if (regvalue != 1)
                 {
@@ -969,10 +968,10 @@ namespace PowerChuteCS
                         // part 1 is shown in the prompt. A reply without '|' makes urlDetails[1]
                         // throw, which the general catch logs, and no prompt appears.
                         string[] urlDetails = downLoadUrl.Split(new char[] { '|' });
-                        DialogResult poweroffResult = DialogResult.No;
-                        poweroffResult = MessageBox.Show(this, options_resourceManager.GetString("IDS_UPDATE_AVAILABLE") + "\n\n" + urlDetails[1], strDaldaraWindowCaption, MessageBoxButtons.YesNo);
+                        DialogResult updatePromptResult = DialogResult.No;
+                        updatePromptResult = MessageBox.Show(this, options_resourceManager.GetString("IDS_UPDATE_AVAILABLE") + "\n\n" + urlDetails[1], strDaldaraWindowCaption, MessageBoxButtons.YesNo);
 
-                        if (poweroffResult == DialogResult.Yes)
+                        if (updatePromptResult == DialogResult.Yes)
                         {
                             string strDownloadLink = urlDetails[0].Trim();
                             Uri downloadUri;
