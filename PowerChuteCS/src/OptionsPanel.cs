@@ -267,7 +267,7 @@ namespace PowerChuteCS
                                 // so the process does not end until they finish.
                                 ParameterizedThreadStart SubthreadHandle = new ParameterizedThreadStart(PostZipCode);
                                 Thread SubThread = new Thread(SubthreadHandle);
-                                SubThread.Start((object)zipcode);
+                                SubThread.Start(zipcode);
                             }
                         }
                     }
@@ -464,7 +464,7 @@ namespace PowerChuteCS
                 {
                     ParameterizedThreadStart SubthreadHandle = new ParameterizedThreadStart(PostZipCode);
                     Thread SubThread = new Thread(SubthreadHandle);
-                    SubThread.Start((object)OSZipCodeTextBox.Text);
+                    SubThread.Start(OSZipCodeTextBox.Text);
                 }
                 // Registration runs only on the change from off to on, as recorded in
                 // blnDataCollLastState by the last load or Apply.
@@ -498,7 +498,7 @@ namespace PowerChuteCS
             {
                 // The status post goes out once, on the change from on to off, and only when the
                 // box holds five characters.
-                if (blnDataCollLastState == true)
+                if (blnDataCollLastState)
                 {
                     blnDataCollLastState = false;
                     try
@@ -507,7 +507,7 @@ namespace PowerChuteCS
                         {
                             ParameterizedThreadStart SubthreadHandle = new ParameterizedThreadStart(PostStatusData);
                             Thread SubThread = new Thread(SubthreadHandle);
-                            SubThread.Start((object)"98");
+                            SubThread.Start("98");
                         }
                     }
                     catch (Exception exc)
@@ -842,26 +842,12 @@ namespace PowerChuteCS
         /// </summary>
         public bool IsZipCodeValid()
         {
-            if (OSZipCodeTextBox.Text.Length == 5)
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
+            return OSZipCodeTextBox.Text.Length == 5;
         }
 
         public bool IsDataCollChecked()
         {
-            if (OSDataColleCheckBox.Checked)
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
+            return OSDataColleCheckBox.Checked;
         }
 
         public void SetDataCollectionBox(bool val)
@@ -879,7 +865,7 @@ namespace PowerChuteCS
         /// </summary>
         private void OSZipCodeTextBox_KeyUp(object sender, KeyEventArgs e)
         {
-            if (altKeyPressed == true)
+            if (altKeyPressed)
             {
                 e.SuppressKeyPress = true;
             }
@@ -1075,7 +1061,7 @@ namespace PowerChuteCS
                 // When the web request itself failed, downLoadUrl is still empty, so
                 // WebRqstFinished shows nothing after this message. Both run on this control's
                 // thread, which reaches them once the wait dialog is up.
-                if (failed == true)
+                if (failed)
                 {
                     System.Threading.Thread.Sleep(500);
                     Invoke((MethodInvoker)delegate
