@@ -152,9 +152,9 @@ namespace PowerChuteCS
                     UIHelper.logger.LogInformation("AboutPanel", "ASSetColorScheme", "Setting defined colors on normal mode is done.");
                 }
             }
-            catch (ArgumentException exArgOutOfRange)
+            catch (ArgumentException exArg)
             {
-                UIHelper.logger.LogError("AboutPanel", "ASSetColorScheme", exArgOutOfRange, exArgOutOfRange.Message);
+                UIHelper.logger.LogError("AboutPanel", "ASSetColorScheme", exArg, exArg.Message);
             }
             catch (Exception ex)
             {
@@ -562,8 +562,7 @@ namespace PowerChuteCS
                     Invoke((MethodInvoker)delegate
                     {
                         WaitDialogForm.Close();
-                        System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.DialogResult.OK;
-                        dialogResult = MessageBox.Show(this, about_resourceManager.GetString("IDS_CHECKFOR_UPDATES_FAILED"), strDaldaraWindowCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(this, about_resourceManager.GetString("IDS_CHECKFOR_UPDATES_FAILED"), strDaldaraWindowCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     });
                 }
             }
@@ -590,11 +589,10 @@ namespace PowerChuteCS
                 // current. Any other non-empty reply is read as an update notice whose first '|'
                 // field is the download link. For example, "X|Y" splits into ["X", "Y"], and a
                 // reply with no '|' gives a one-element array holding the whole text.
-                if (int.TryParse(webResult, out intResult) == true)
+                if (int.TryParse(webResult, out intResult))
                 {
                     // The latest software is already installed.
-                    System.Windows.Forms.DialogResult selResult = System.Windows.Forms.DialogResult.No;
-                    selResult = MessageBox.Show(this, about_resourceManager.GetString("IDS_RUNNING_LATEST_SOFTWARE"), strDaldaraWindowCaption, MessageBoxButtons.OK);
+                    MessageBox.Show(this, about_resourceManager.GetString("IDS_RUNNING_LATEST_SOFTWARE"), strDaldaraWindowCaption, MessageBoxButtons.OK);
                 }
                 else
                 {
