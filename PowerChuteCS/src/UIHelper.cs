@@ -176,7 +176,7 @@ namespace PowerChuteCS
         internal const string DALDARA_TEXT_FILE_FILTER = "Text File(.txt) |*.txt";
         internal const string DALDARA_NEW_TAB = "\t";
         internal const string DALDARA_PCPE = "PowerChute Personal Edition ";
-        internal const string columnstr = ":";
+        internal const string colonstr = ":";
         internal const string hipenstr = "-";
 
         /*for feedback ,SupportPack*/
