@@ -596,7 +596,7 @@ namespace PowerChuteCS
         /// </summary>
         private void EnableControls()
         {
-            if (IsStateChanged() == true)
+            if (IsStateChanged())
             {
                 RSCancelButton.Enabled = true;
                 RSApplyButton.Enabled = true;
@@ -747,17 +747,10 @@ namespace PowerChuteCS
         #region SaveChanges / CancelChanges Interface
         public bool IsStateChanged()
         {
-            bool isStateChanged = false;
-
             // True when any one of the three values differs from its saved counterpart.
-            if (((savedBatteryIndex == currentBatteryIndex) && 
+            return ((savedBatteryIndex == currentBatteryIndex) && 
                 (savedAsLongAsIndex == currentAsLongAsIndex)) == false ||             
-                (savedRadionButton == currentRadionButton) == false)
-            {
-                isStateChanged = true;
-            }
-
-            return isStateChanged;
+                (savedRadionButton == currentRadionButton) == false;
         }
 
         /// <summary>
