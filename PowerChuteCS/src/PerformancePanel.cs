@@ -465,11 +465,11 @@ namespace PowerChuteCS
             // This is the total number of switches across the four categories. Example: 2
             // blackouts, 0, 1, 0 gives 3, which replaces "%d" in the total string. A zero total
             // shows the "none" string instead.
-            int l1 = pECount.m_sensitivity + pECount.m_highVolt + pECount.m_lowVolt + pECount.m_blackout;
+            int totalSwitches = pECount.m_sensitivity + pECount.m_highVolt + pECount.m_lowVolt + pECount.m_blackout;
 
-            if (l1 > 0)
+            if (totalSwitches > 0)
             {
-                lblUnitSwitched.Text = strTotal.Replace("%d", l1.ToString());
+                lblUnitSwitched.Text = strTotal.Replace("%d", totalSwitches.ToString());
             }
             else
             {
@@ -824,12 +824,7 @@ namespace PowerChuteCS
         /// </summary>
         private void FormatString(int value, string time)
         {
-            bool isMinute = false;
-
-            if (time.Contains(strMinute))
-            {
-                isMinute = true;
-            }
+            bool isMinute = time.Contains(strMinute);
 
             if (isMinute)
             {
