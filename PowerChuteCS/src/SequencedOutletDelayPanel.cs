@@ -182,7 +182,7 @@ namespace PowerChuteCS
                 UIHelper.logger.LogError("SequencedOutletDelayPanel", "UpdateWithSEQOutletData", ex, ex.Message);
             }
                
-            if (default_settings_flag == true)
+            if (default_settings_flag)
             {
                 SEQDefaultButton.Enabled = false;
             }
@@ -293,7 +293,7 @@ namespace PowerChuteCS
                 }
             }
 
-            if (default_settings_flag == true)
+            if (default_settings_flag)
             {
                 SEQDefaultButton.Enabled = false;
             }
@@ -423,7 +423,7 @@ namespace PowerChuteCS
                 }
             }
 
-            if (default_settings_flag == true)
+            if (default_settings_flag)
             {
                 SEQDefaultButton.Enabled = false;
             }
@@ -511,7 +511,7 @@ namespace PowerChuteCS
         public void SEQSetColorScheme()
         {
             // Read at call time. Call this again after the system contrast setting changes.
-            if (SystemInformation.HighContrast == true)
+            if (SystemInformation.HighContrast)
             {
            
                 
