@@ -364,7 +364,7 @@ namespace PowerChuteCS
         private void SEQDefaultButton_Click(object sender, EventArgs e)
         {
             UIHelper.logger.LogInformation("SequencedOutletDealyPanel", "SEQDefaultButton_Click", "Default button is clicked");
-            double[] outlet_sequence_settings = new double[3] { 5, 5, 5 };
+            double[] outlet_sequence_settings = new double[3] { default_outlet_delay, default_outlet_delay, default_outlet_delay };
             PowerChuteDataObj.SetSEQOutletDelay(outlet_sequence_settings);
             UIHelper.logger.LogInformation("SequencedOutletDealyPanel", "SEQDefaultButton_Click", "Default settings-->" + outlet_sequence_settings.ToString());
             // Fires the delay handler, which enables every button and sets stateChanged. The next
@@ -465,11 +465,11 @@ namespace PowerChuteCS
             SEQApplyButton.Enabled = false;
             // Default is disabled only when groups 1 and 2 are 5 and group 3 is either 5 or
             // absent. If groups 1 or 2 differ from 5, the button keeps its current state.
-            if (local_outlet_delay_settings[0] == 5 && local_outlet_delay_settings[1] == 5)
+            if (local_outlet_delay_settings[0] == default_outlet_delay && local_outlet_delay_settings[1] == default_outlet_delay)
             {
                 if (local_outlet_delay_settings[2] != -1)
                 {
-                    if (local_outlet_delay_settings[2] == 5)
+                    if (local_outlet_delay_settings[2] == default_outlet_delay)
                         SEQDefaultButton.Enabled = false;
                     else
                         SEQDefaultButton.Enabled = true;
