@@ -26,11 +26,11 @@ namespace PowerChuteCS
     public partial class SelfTestPanel : UserControl
     {
         /// <summary>
-        /// flag holds the last outcome: 0 a new run, 1 passed, 2 failed, 4 timed out, 9
+        /// lastOutcome is 0 for a new run, 1 passed, 2 failed, 4 timed out, 9
         /// communication lost. progressBreak counts timer ticks, and STUpdateUI enables the button
         /// only while it is 0.
         /// </summary>
-        int flag = 0, progressBreak = 0;
+        int lastOutcome = 0, progressBreak = 0;
         /// <summary>
         /// Static, so one lock is shared by every SelfTestPanel instance.
         /// </summary>
@@ -184,7 +184,7 @@ namespace PowerChuteCS
                     if (selftestStatus.Equals("SelfTestPassed"))
                     {
                         selfTestProgress.Value = 100;
-                        flag = 1;
+                        lastOutcome = 1;
                         if (selftestTimeOut != null)
                         {
                             selftestTimeOut.Enabled = false;
@@ -198,7 +198,7 @@ namespace PowerChuteCS
                     else if (selftestStatus.Equals("SelfTestFailed"))
                     {
                         selfTestProgress.Value = 100;
-                        flag = 2;
+                        lastOutcome = 2;
                         if (selftestTimeOut != null)
                         {
                             selftestTimeOut.Enabled = false;
@@ -212,7 +212,7 @@ namespace PowerChuteCS
                     {
                         if (progressBreak > 10)
                         {
-                            if (flag != 4)
+                            if (lastOutcome != 4)
                             {
                                 EnableControls(1);
                                 readSelfTestData(selfTestStatus.NotRecorded);
@@ -232,7 +232,7 @@ namespace PowerChuteCS
                         // The timer isn't stopped here, so ticks keep counting toward the timeout
                         // while communication is lost.
                         STSSelfTestButton.Enabled = false;
-                        flag = 9;
+                        lastOutcome = 9;
                     }
                     else if (selftestStatus.Equals("LostUtlPwr") || selftestStatus.Equals("GainedUtlPwr")
                              || selftestStatus.Equals("BattDisconnected") || selftestStatus.Equals("BattConnected"))
@@ -247,10 +247,10 @@ namespace PowerChuteCS
                         progressBreak++;
                         if (progressBreak <= 10)
                         {
-                            if (flag != 1 && flag != 2)
+                            if (lastOutcome != 1 && lastOutcome != 2)
                             {
                                 // Tick n shows n*10 percent, so tick 4 shows 40. This is skipped
-                                // once a result has set flag 1 or 2.
+                                // once a result has set lastOutcome to 1 or 2.
                                 selfTestProgress.Value = progressBreak * 10;
                             }
                         }
@@ -265,7 +265,7 @@ namespace PowerChuteCS
                                 selftestTimeOut.Enabled = false;
                                 selftestTimeOut.Stop();
                             }
-                            flag = 4;
+                            lastOutcome = 4;
                         }
                     }
                 }
@@ -516,10 +516,10 @@ namespace PowerChuteCS
             {
                 UIHelper.logger.LogError("SelfTestPanel", "STSSelfTestButton_Click", ex, ex.Message);
             }
-            // Reset before the timer starts, so a flag of 1 or 2 left from an earlier run doesn't
+            // Reset before the timer starts, so an outcome of 1 or 2 left from an earlier run doesn't
             // stop the bar from advancing.
             progressBreak = 0;
-            flag = 0;
+            lastOutcome = 0;
             selftestTimeOut = new System.Windows.Forms.Timer();
             // The WinForms timer ticks on the UI thread every 3 s, and each tick adds 10% to the
             // bar. The bar is full after 10 ticks (30 s), and the 11th tick, about 33 s after the
