@@ -481,7 +481,7 @@ namespace PowerChuteCS
                 foreach (Control c in this.Controls)
                 {
                     if (c is Label)
-                        c.ForeColor = Color.FromArgb(11, 14, 79);
+                        c.ForeColor = UIHelper.darkBlue;
                 }
 
                 this.BackColor = Color.White;
@@ -489,11 +489,11 @@ namespace PowerChuteCS
                 STSSelfTestButton.UseVisualStyleBackColor = true; 
                 STSBatteryReplaceButton.UseVisualStyleBackColor = true;
                 STSMsgTextBox.BackColor = Color.White;
-                STSMsgTextBox.ForeColor = Color.FromArgb(11, 14, 79);                
+                STSMsgTextBox.ForeColor = UIHelper.darkBlue;                
                 STSBatteryLabel.BackColor = Color.White;
-                STSBatteryLabel.ForeColor = Color.FromArgb(11, 14, 79);
-                STSSelfTestButton.ForeColor = Color.FromArgb(11, 14, 79);
-                STSBatteryReplaceButton.ForeColor = Color.FromArgb(11, 14, 79);
+                STSBatteryLabel.ForeColor = UIHelper.darkBlue;
+                STSSelfTestButton.ForeColor = UIHelper.darkBlue;
+                STSBatteryReplaceButton.ForeColor = UIHelper.darkBlue;
             }
 
         }
