@@ -908,7 +908,7 @@ namespace PowerChuteCS
             UpdateRegistryWithProfileData();
             // Here the post runs synchronously on the UI thread, whereas Apply posts from a new
             // thread; the status is the same string Apply posts for the default profile, "30".
-            PostProfileChange((Object)Convert.ToString((int)EnergySavingProfiles.Default + 30));
+            PostProfileChange(Convert.ToString((int)EnergySavingProfiles.Default + 30));
             stateChanged = false;
         }       
        
@@ -958,7 +958,7 @@ namespace PowerChuteCS
                     SetTurnOffAndTurnOnDelays(1200, 4);
                     break;
                 case (int)EnergySavingProfiles.Disableless:
-                    if (IsGreenModeEnabled() == true)
+                    if (IsGreenModeEnabled())
                     {
                         SetGreenMode(false);
                     }
@@ -1032,13 +1032,13 @@ namespace PowerChuteCS
                 if (ESManagementcheckBox.Checked == false)
                 {
                    // With energy management off, the status is the string "34".
-                   postEnergyThread.Start((object)Convert.ToString(34));
+                   postEnergyThread.Start(Convert.ToString(34));
                 }
                 else
                 {
                     // Otherwise the status is the profile index plus 30; for example, index 1 (the
                     // maximum item) posts "31".
-                    postEnergyThread.Start((object)Convert.ToString(ESProfilesComboBox.SelectedIndex + 30));
+                    postEnergyThread.Start(Convert.ToString(ESProfilesComboBox.SelectedIndex + 30));
                 }
             }
             catch (Exception ex)
@@ -1454,13 +1454,13 @@ namespace PowerChuteCS
             if ((int)EnergySavingProfiles.Disableless != ESProfilesComboBox.SelectedIndex)
             {
                 UIHelper.logger.LogInformation("EnergySavingsPanel", "UpdateRegistryWithprofileData", "Setting profile  value:" + ESProfilesComboBox.SelectedIndex.ToString());
-                registryHandler.SetRegKeyValue("PreviousProfileInfo", ESProfilesComboBox.SelectedIndex, (RegistryKey)regKey);
+                registryHandler.SetRegKeyValue("PreviousProfileInfo", ESProfilesComboBox.SelectedIndex, regKey);
             }
             UIHelper.logger.LogInformation("EnergySavingsPanel", "UpdateRegistryWithprofileData", "Set TurnOff Delay With value:" + GetTurnOffDelay().ToString());
             // The stored delays are read from the UPS, not from the text boxes.
-            registryHandler.SetRegKeyValue("UPSOutletsTurnOffDelay", GetTurnOffDelay(), (RegistryKey)regKey);
+            registryHandler.SetRegKeyValue("UPSOutletsTurnOffDelay", GetTurnOffDelay(), regKey);
             UIHelper.logger.LogInformation("EnergySavingsPanel", "UpdateRegistryWithprofileData", "Set TurnOff Delay With value:" + GetTurnOnDelay().ToString());
-            registryHandler.SetRegKeyValue("UPSOutletsTurnOnDelay", GetTurnOnDelay(), (RegistryKey)regKey);
+            registryHandler.SetRegKeyValue("UPSOutletsTurnOnDelay", GetTurnOnDelay(), regKey);
         }
 
         /// <summary>
@@ -1776,7 +1776,7 @@ namespace PowerChuteCS
             if (IsGreenModeEnabled())
             {
                 regKey = registryHandler.GetRegKeyHandle("Settings");
-                object profileInfo = registryHandler.GetRegKeyValue("PreviousProfileInfo", (RegistryKey)regKey);
+                object profileInfo = registryHandler.GetRegKeyValue("PreviousProfileInfo", regKey);
                 switch ((int)profileInfo)
                 {
                     case (int)EnergySavingProfiles.Default:
@@ -1792,8 +1792,8 @@ namespace PowerChuteCS
                         UpdateDelayTimeBasedOnProfile((int)EnergySavingProfiles.Min);
                         break;
                     case (int)EnergySavingProfiles.Custom:
-                        object OffDelay = registryHandler.GetRegKeyValue("UPSOutletsTurnOffDelay", (RegistryKey)regKey);
-                        object OnDelay = registryHandler.GetRegKeyValue("UPSOutletsTurnOnDelay", (RegistryKey)regKey);
+                        object OffDelay = registryHandler.GetRegKeyValue("UPSOutletsTurnOffDelay", regKey);
+                        object OnDelay = registryHandler.GetRegKeyValue("UPSOutletsTurnOnDelay", regKey);
 
                         ESProfilesComboBox.SelectedIndex = (int)EnergySavingProfiles.Custom;
                         UpdateDelayTimeBasedOnProfile((int)EnergySavingProfiles.Custom);
