@@ -244,17 +244,17 @@ namespace PowerChuteCS
                     // default; on 1200 (20 minutes) with off 4 is maximum; off 1200 with on 4 is
                     // minimum. Anything else, for example 4/60, is shown as custom. These pairs
                     // must stay in step with the values written in ESApplyButton_Click.
-                    if (4 == TurnOnDelay && 4 == TurnOffDelay)
+                    if (UIHelper.DEFAULT_SAVING_TURN_ON_DELAY == TurnOnDelay && UIHelper.DEFAULT_SAVING_TURN_OFF_DELAY == TurnOffDelay)
                     {
                         ESProfilesComboBox.SelectedIndex = (int)EnergySavingProfiles.Default;
                         UpdateDelayTimeBasedOnProfile((int)EnergySavingProfiles.Default);
                     }
-                    else if (1200 == TurnOnDelay && 4 == TurnOffDelay)
+                    else if (UIHelper.MAXIMUM_SAVING_TURN_ON_DELAY == TurnOnDelay && UIHelper.MAXIMUM_SAVING_TURN_OFF_DELAY == TurnOffDelay)
                     {
                         ESProfilesComboBox.SelectedIndex = (int)EnergySavingProfiles.Max; 
                         UpdateDelayTimeBasedOnProfile((int)EnergySavingProfiles.Max);
                     }
-                    else if (4 == TurnOnDelay && 1200 == TurnOffDelay)
+                    else if (UIHelper.MINIMUM_SAVING_TURN_ON_DELAY == TurnOnDelay && UIHelper.MINIMUM_SAVING_TURN_OFF_DELAY == TurnOffDelay)
                     {
                         ESProfilesComboBox.SelectedIndex = (int)EnergySavingProfiles.Min;
                         UpdateDelayTimeBasedOnProfile((int)EnergySavingProfiles.Min);
@@ -349,7 +349,7 @@ namespace PowerChuteCS
         /// </summary>
         internal void EnableDisableButtonsOnScreenLoad()
         {
-            if (1 == greenModeType || greenModeType > 2) //Type1
+            if (UIHelper.GREEN_MODE_TYPE_ONE == greenModeType || greenModeType > UIHelper.GREEN_MODE_TYPE_TWO) //Type1
             {
                 try
                 {
@@ -381,7 +381,7 @@ namespace PowerChuteCS
                     UIHelper.logger.LogError("EnergySavingPanel", "EnableDisableButtonsOnScreenLoad", ex, ex.Message);
                 }
             }
-            else if (2 == greenModeType)
+            else if (UIHelper.GREEN_MODE_TYPE_TWO == greenModeType)
             {
                 try
                 {
@@ -422,7 +422,7 @@ namespace PowerChuteCS
             ESThresholdComboBox.Items.Clear();
             greenModeTypeOneList.Clear();
             greenModeTypeTwoList.Clear();
-            if (1 == greenModeType || greenModeType > 2) //Type One
+            if (UIHelper.GREEN_MODE_TYPE_ONE == greenModeType || greenModeType > UIHelper.GREEN_MODE_TYPE_TWO) //Type One
             {
                 greenModeTypeOneList.AddRange(greenModeTypeOneThresholdData);
                 int i = 0;
@@ -438,7 +438,7 @@ namespace PowerChuteCS
                 ESThresholdComboBox.Items.Insert(greenModeTypeOneList.Count, ES_resourceManager.GetString("IDS_ES_MC_CUSTOM_SETTING"));
                 UpdateThresholdForGreenModeTypeOne();
             }
-            else if (2 == greenModeType) //Type Two
+            else if (UIHelper.GREEN_MODE_TYPE_TWO == greenModeType) //Type Two
             {
                 greenModeTypeTwoList.AddRange(greenModeTypeTwoThresholdData);
                 int i = 0;
@@ -880,17 +880,17 @@ namespace PowerChuteCS
             }
             // The UPS is written first: 4 seconds for both delays, then the 25 W threshold for the
             // detected type. The checkbox change further down reloads the UI from these values.
-            SetTurnOffAndTurnOnDelays(4, 4);
+            SetTurnOffAndTurnOnDelays(UIHelper.DEFAULT_SAVING_TURN_OFF_DELAY, UIHelper.DEFAULT_SAVING_TURN_ON_DELAY);
             UpdateDelayTimeBasedOnProfile((int)EnergySavingProfiles.Default);
             // With the handler attached, this selection marks the state changed. The button state
             // is reset by EnableDisableButtonsOnScreenLoad and the flag is cleared at the end.
             ESProfilesComboBox.SelectedIndex = (int)EnergySavingProfiles.Default; //Default 4 seconds
-            if (greenModeType == 1 || greenModeType > 2)
+            if (greenModeType == UIHelper.GREEN_MODE_TYPE_ONE || greenModeType > UIHelper.GREEN_MODE_TYPE_TWO)
             {
                 ESThresholdComboBox.SelectedIndex = 1;
                 SetThresholdValue(greenModeTypeOneThresholdData[1]);
             }
-            else if (greenModeType == 2)
+            else if (greenModeType == UIHelper.GREEN_MODE_TYPE_TWO)
             {
                 ESThresholdComboBox.SelectedIndex = 3;
                 SetThresholdValue(greenModeTypeTwoThresholdData[3]);
@@ -941,21 +941,21 @@ namespace PowerChuteCS
                     }
                     // The arguments are (turn off, turn on) in seconds. Maximum is off after 4
                     // seconds and on after 1200 seconds (20 minutes); minimum is the reverse.
-                    SetTurnOffAndTurnOnDelays(4, 4);
+                    SetTurnOffAndTurnOnDelays(UIHelper.DEFAULT_SAVING_TURN_OFF_DELAY, UIHelper.DEFAULT_SAVING_TURN_ON_DELAY);
                     break;
                 case (int)EnergySavingProfiles.Max:
                     if (IsGreenModeEnabled() == false)
                     {
                         SetGreenMode(true);
                     }
-                    SetTurnOffAndTurnOnDelays(4, 1200);
+                    SetTurnOffAndTurnOnDelays(UIHelper.MAXIMUM_SAVING_TURN_OFF_DELAY, UIHelper.MAXIMUM_SAVING_TURN_ON_DELAY);
                     break;
                 case (int)EnergySavingProfiles.Min:
                     if (IsGreenModeEnabled() == false)
                     {
                         SetGreenMode(true);
                     }
-                    SetTurnOffAndTurnOnDelays(1200, 4);
+                    SetTurnOffAndTurnOnDelays(UIHelper.MINIMUM_SAVING_TURN_OFF_DELAY, UIHelper.MINIMUM_SAVING_TURN_ON_DELAY);
                     break;
                 case (int)EnergySavingProfiles.Disableless:
                     if (IsGreenModeEnabled())
@@ -1004,11 +1004,11 @@ namespace PowerChuteCS
                     }
                     break;
             }
-            if (greenModeType == 1 || greenModeType > 2) //Type One
+            if (greenModeType == UIHelper.GREEN_MODE_TYPE_ONE || greenModeType > UIHelper.GREEN_MODE_TYPE_TWO) //Type One
             {
                 SetThresholdForGreenModeTypeOne();
             }
-            else if (greenModeType == 2) //Type Two
+            else if (greenModeType == UIHelper.GREEN_MODE_TYPE_TWO) //Type Two
             {
                 SetThresholdForGreenModeTypeTwo();
             }
@@ -1402,17 +1402,17 @@ namespace PowerChuteCS
             {
                 int TurnOnDelay   = this.GetTurnOnDelay();
                 int TurnOffDelay  = this.GetTurnOffDelay();
-                if (4 == TurnOnDelay && 4 == TurnOffDelay)
+                if (UIHelper.DEFAULT_SAVING_TURN_ON_DELAY == TurnOnDelay && UIHelper.DEFAULT_SAVING_TURN_OFF_DELAY == TurnOffDelay)
                 {
                     ESProfilesComboBox.SelectedIndex = (int)EnergySavingProfiles.Default; 
                     UpdateDelayTimeBasedOnProfile((int)EnergySavingProfiles.Default);
                 }
-                else if (1200 == TurnOnDelay && 4 == TurnOffDelay)
+                else if (UIHelper.MAXIMUM_SAVING_TURN_ON_DELAY == TurnOnDelay && UIHelper.MAXIMUM_SAVING_TURN_OFF_DELAY == TurnOffDelay)
                 {
                     ESProfilesComboBox.SelectedIndex = (int)EnergySavingProfiles.Max; 
                     UpdateDelayTimeBasedOnProfile((int)EnergySavingProfiles.Max);
                 }
-                else if (4 == TurnOnDelay && 1200 == TurnOffDelay)
+                else if (UIHelper.MINIMUM_SAVING_TURN_ON_DELAY == TurnOnDelay && UIHelper.MINIMUM_SAVING_TURN_OFF_DELAY == TurnOffDelay)
                 {
                     ESProfilesComboBox.SelectedIndex = (int)EnergySavingProfiles.Min; 
                     UpdateDelayTimeBasedOnProfile((int)EnergySavingProfiles.Min);
@@ -1431,11 +1431,11 @@ namespace PowerChuteCS
             {
                 ESManagementcheckBox.Checked = false;
             }
-            if (greenModeType == 1 || greenModeType > 2) //Type One
+            if (greenModeType == UIHelper.GREEN_MODE_TYPE_ONE || greenModeType > UIHelper.GREEN_MODE_TYPE_TWO) //Type One
             {
                 UpdateThresholdForGreenModeTypeOne();
             }
-            else if (greenModeType == 2) //Type Two
+            else if (greenModeType == UIHelper.GREEN_MODE_TYPE_TWO) //Type Two
             {
                 UpdateThresholdForGreenModeTypeTwo();
             }
@@ -1548,7 +1548,7 @@ namespace PowerChuteCS
         /// </summary>
         private void EnableDisableButtonsOnSlectedIndexChanged()
         {
-            if (1 == greenModeType || greenModeType > 2) //Type One
+            if (UIHelper.GREEN_MODE_TYPE_ONE == greenModeType || greenModeType > UIHelper.GREEN_MODE_TYPE_TWO) //Type One
             {
                 if (ESManagementcheckBox.Checked)
                 {
@@ -1568,7 +1568,7 @@ namespace PowerChuteCS
                     EnableDisableButtons(true, true, true); //All three enabled
                 }
             }
-            else if (2 == greenModeType)
+            else if (UIHelper.GREEN_MODE_TYPE_TWO == greenModeType)
             {
                 if ((int)EnergySavingProfiles.Default == ESProfilesComboBox.SelectedIndex && defaultIndexForGreenModeTypeTwo == ESThresholdComboBox.SelectedIndex)
                 {
@@ -1605,7 +1605,7 @@ namespace PowerChuteCS
         /// <param name="e"></param>
         private void ESThresholdComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (1 == greenModeType || greenModeType > 2) //Type One
+            if (UIHelper.GREEN_MODE_TYPE_ONE == greenModeType || greenModeType > UIHelper.GREEN_MODE_TYPE_TWO) //Type One
             {
                 // Index 3 is the custom item for type one and index 7 for type two, because custom
                 // is added last in ThresholdSettingOnScreenLoad.
@@ -1620,7 +1620,7 @@ namespace PowerChuteCS
                     EnableDisableCustomThresholdUIElements(false);
                 }
             }
-            else if (greenModeType == 2) //Type Two
+            else if (greenModeType == UIHelper.GREEN_MODE_TYPE_TWO) //Type Two
             {
                 if (7 == ESThresholdComboBox.SelectedIndex) //Custom selection - Last item
                 {
@@ -1860,17 +1860,17 @@ namespace PowerChuteCS
             int TurnOffDelay = this.GetTurnOffDelay();
             UIHelper.logger.LogInformation("EnergySavingPanel", "ProfileSettingOnScreenLoad", "Turn off dealy value-->" + TurnOffDelay +
                                                     "Turn on dealy value-->" + TurnOnDelay);
-            if (4 == TurnOnDelay && 4 == TurnOffDelay)
+            if (UIHelper.DEFAULT_SAVING_TURN_ON_DELAY == TurnOnDelay && UIHelper.DEFAULT_SAVING_TURN_OFF_DELAY == TurnOffDelay)
             {
                 ESProfilesComboBox.SelectedIndex = (int)EnergySavingProfiles.Default;
                 UpdateDelayTimeBasedOnProfile((int)EnergySavingProfiles.Default);
             }
-            else if (1200 == TurnOnDelay && 4 == TurnOffDelay)
+            else if (UIHelper.MAXIMUM_SAVING_TURN_ON_DELAY == TurnOnDelay && UIHelper.MAXIMUM_SAVING_TURN_OFF_DELAY == TurnOffDelay)
             {
                 ESProfilesComboBox.SelectedIndex = (int)EnergySavingProfiles.Max;
                 UpdateDelayTimeBasedOnProfile((int)EnergySavingProfiles.Max);
             }
-            else if (4 == TurnOnDelay && 1200 == TurnOffDelay)
+            else if (UIHelper.MINIMUM_SAVING_TURN_ON_DELAY == TurnOnDelay && UIHelper.MINIMUM_SAVING_TURN_OFF_DELAY == TurnOffDelay)
             {
                 ESProfilesComboBox.SelectedIndex = (int)EnergySavingProfiles.Min;
                 UpdateDelayTimeBasedOnProfile((int)EnergySavingProfiles.Min);            }
