@@ -161,8 +161,8 @@ namespace PowerChuteCS
                     int minValue = GetMinSupportedThresholdValue();
                     // The lower bound is raised to 10 whatever the UPS reports. For example, a
                     // reported 5 gives a range of 10 to 80.
-                    if(minValue < 10)
-                        minValue = 10; // 10 is min supported for the UI.firmware restriction
+                    if(minValue < UIHelper.MINIMUM_SUPPORTED_THRESHOLD)
+                        minValue = UIHelper.MINIMUM_SUPPORTED_THRESHOLD; // 10 is min supported for the UI.firmware restriction
 
                     ESCustomThresholdLabel.Text = string.Format(customThreshold, minValue,
                                                                     GetMaxSupportedThresholdValue());
@@ -307,25 +307,25 @@ namespace PowerChuteCS
                 // A delay that is a whole number of minutes is shown in minutes, anything else in
                 // seconds. For example, 1200 shows "20" with minutes selected, 90 shows "90" with
                 // seconds, and 0 shows "0" with minutes.
-                if ( 0 == turnOffDealy % 60 )
+                if ( 0 == turnOffDealy % UIHelper.SIXTY_SECONDS )
                 {
-                    ESTurnOffRichTextBox.Text = (turnOffDealy / 60).ToString();
-                    ESTurnOffComboBox.SelectedIndex = 0;
+                    ESTurnOffRichTextBox.Text = (turnOffDealy / UIHelper.SIXTY_SECONDS).ToString();
+                    ESTurnOffComboBox.SelectedIndex = UIHelper.GREEN_MINUTES_INDEX;
                 }
                 else
                 {
                     ESTurnOffRichTextBox.Text = turnOffDealy.ToString();
-                    ESTurnOffComboBox.SelectedIndex = 1;
+                    ESTurnOffComboBox.SelectedIndex = UIHelper.GREEN_SECONDS_INDEX;
                 }
-                if (0 == turnOnDelay % 60)
+                if (0 == turnOnDelay % UIHelper.SIXTY_SECONDS)
                 {
-                    ESTurnOnRichTextBox.Text = (turnOnDelay / 60).ToString();
-                    ESTurnOnComboBox.SelectedIndex = 0;
+                    ESTurnOnRichTextBox.Text = (turnOnDelay / UIHelper.SIXTY_SECONDS).ToString();
+                    ESTurnOnComboBox.SelectedIndex = UIHelper.GREEN_MINUTES_INDEX;
                 }
                 else
                 {
                     ESTurnOnRichTextBox.Text = turnOnDelay.ToString();
-                    ESTurnOnComboBox.SelectedIndex = 1;
+                    ESTurnOnComboBox.SelectedIndex = UIHelper.GREEN_SECONDS_INDEX;
                 }
                 // This puts the caret after the text in the turn-off box.
                 ESTurnOffRichTextBox.SelectionStart = ESTurnOffRichTextBox.Text.Length;
@@ -472,25 +472,25 @@ namespace PowerChuteCS
                 switch (threshold)
                 {
                     case (int)greenModeOneThresholdValues.TEN:
-                        ESThresholdComboBox.SelectedIndex = 0; //Default
+                        ESThresholdComboBox.SelectedIndex = UIHelper.GREEN_ONE_THRESHOLD_10_INDEX; //Default
                         EnableDisableCustomThresholdUIElements(false);
                         PositionHelpUIElementsAbove();
                         break;
 
                     case (int)greenModeOneThresholdValues.TWENTY_FIVE:
-                        ESThresholdComboBox.SelectedIndex = 1; //Maximum
+                        ESThresholdComboBox.SelectedIndex = UIHelper.GREEN_ONE_THRESHOLD_25_INDEX; //Maximum
                         EnableDisableCustomThresholdUIElements(false);
                         PositionHelpUIElementsAbove();
                         break;
 
                     case (int)greenModeOneThresholdValues.SIXTY:
-                        ESThresholdComboBox.SelectedIndex = 2; //Minimum
+                        ESThresholdComboBox.SelectedIndex = UIHelper.GREEN_ONE_THRESHOLD_60_INDEX; //Minimum
                         EnableDisableCustomThresholdUIElements(false);
                         PositionHelpUIElementsAbove();
                         break;
 
                     default:
-                        ESThresholdComboBox.SelectedIndex = 3; //Custom
+                        ESThresholdComboBox.SelectedIndex = UIHelper.GREEN_ONE_CUSTOM_INDEX; //Custom
                         EnableDisableCustomThresholdUIElements(true);
                         // A custom threshold loaded from the UPS leaves only the Default button
                         // enabled.
@@ -527,7 +527,7 @@ namespace PowerChuteCS
             ESHelpPictureBox.Location = new Point(17, 92);
             ESNeedHelpWithThisLabel.Location = new Point(33, 92);
             int helpLableWidth = ESNeedHelpWithThisLabel.Size.Width;
-            ESClickHereLinkLabel.Location = new Point(helpLableWidth + 30, 92);
+            ESClickHereLinkLabel.Location = new Point(helpLableWidth + UIHelper.SPACE_BW_HELP_CONTROLS, 92);
         }
 
         /// <summary>
@@ -539,7 +539,7 @@ namespace PowerChuteCS
             ESHelpPictureBox.Location = new Point(17, 70);
             ESNeedHelpWithThisLabel.Location = new Point(33, 70);
             int helpLableWidth = ESNeedHelpWithThisLabel.Size.Width;
-            ESClickHereLinkLabel.Location = new Point(helpLableWidth + 30, 70);
+            ESClickHereLinkLabel.Location = new Point(helpLableWidth + UIHelper.SPACE_BW_HELP_CONTROLS, 70);
         }
 
         /// <summary>
@@ -568,49 +568,49 @@ namespace PowerChuteCS
                 {
                    
                     case (int)greenModeTwoThresholdValues.TEN:
-                        ESThresholdComboBox.SelectedIndex = 0; //Default                        
+                        ESThresholdComboBox.SelectedIndex = UIHelper.GREEN_TWO_THRESHOLD_10_INDEX; //Default                        
                         EnableDisableCustomThresholdUIElements(false);      
                         PositionHelpUIElementsAbove();
                         break;
 
                     case (int)greenModeTwoThresholdValues.FIFTEEN:
-                        ESThresholdComboBox.SelectedIndex = 1; //Maximum                        
+                        ESThresholdComboBox.SelectedIndex = UIHelper.GREEN_TWO_THRESHOLD_15_INDEX; //Maximum                        
                         EnableDisableCustomThresholdUIElements(false);
                         PositionHelpUIElementsAbove();
                         break;
 
                     case (int)greenModeTwoThresholdValues.TWENTY:
-                        ESThresholdComboBox.SelectedIndex = 2; 
+                        ESThresholdComboBox.SelectedIndex = UIHelper.GREEN_TWO_THRESHOLD_20_INDEX; 
                         EnableDisableCustomThresholdUIElements(false);
                         PositionHelpUIElementsAbove();
                         break;
 
                     case (int)greenModeTwoThresholdValues.TWENTY_FIVE:
-                        ESThresholdComboBox.SelectedIndex = 3; 
+                        ESThresholdComboBox.SelectedIndex = UIHelper.GREEN_TWO_THRESHOLD_25_INDEX; 
                         EnableDisableCustomThresholdUIElements(false);
                         PositionHelpUIElementsAbove();
                         break;
 
                     case (int)greenModeTwoThresholdValues.THIRTY:
-                        ESThresholdComboBox.SelectedIndex = 4; 
+                        ESThresholdComboBox.SelectedIndex = UIHelper.GREEN_TWO_THRESHOLD_30_INDEX; 
                         EnableDisableCustomThresholdUIElements(false);
                         PositionHelpUIElementsAbove();
                         break;
 
                     case (int)greenModeTwoThresholdValues.FOURTY:
-                        ESThresholdComboBox.SelectedIndex = 5; 
+                        ESThresholdComboBox.SelectedIndex = UIHelper.GREEN_TWO_THRESHOLD_40_INDEX; 
                         EnableDisableCustomThresholdUIElements(false);
                         PositionHelpUIElementsAbove();
                         break;
 
                     case (int)greenModeTwoThresholdValues.FIFTY:
-                        ESThresholdComboBox.SelectedIndex = 6; //Minimum                 
+                        ESThresholdComboBox.SelectedIndex = UIHelper.GREEN_TWO_THRESHOLD_50_INDEX; //Minimum                 
                         EnableDisableCustomThresholdUIElements(false);
                         PositionHelpUIElementsAbove();
                         break;
 
                     default:
-                        ESThresholdComboBox.SelectedIndex = 7; //Custom
+                        ESThresholdComboBox.SelectedIndex = UIHelper.GREEN_TWO_CUSTOM_INDEX; //Custom
                         EnableDisableCustomThresholdUIElements(true);
                         EnableDisableButtons(true, false, false);
                         ESNumericUpDown.Value = threshold;  
@@ -887,13 +887,13 @@ namespace PowerChuteCS
             ESProfilesComboBox.SelectedIndex = (int)EnergySavingProfiles.Default; //Default 4 seconds
             if (greenModeType == UIHelper.GREEN_MODE_TYPE_ONE || greenModeType > UIHelper.GREEN_MODE_TYPE_TWO)
             {
-                ESThresholdComboBox.SelectedIndex = 1;
-                SetThresholdValue(greenModeTypeOneThresholdData[1]);
+                ESThresholdComboBox.SelectedIndex = defaultIndexForGreenModeTypeOne;
+                SetThresholdValue(greenModeTypeOneThresholdData[defaultIndexForGreenModeTypeOne]);
             }
             else if (greenModeType == UIHelper.GREEN_MODE_TYPE_TWO)
             {
-                ESThresholdComboBox.SelectedIndex = 3;
-                SetThresholdValue(greenModeTypeTwoThresholdData[3]);
+                ESThresholdComboBox.SelectedIndex = defaultIndexForGreenModeTypeTwo;
+                SetThresholdValue(greenModeTypeTwoThresholdData[defaultIndexForGreenModeTypeTwo]);
             }
             // If the box was unchecked, setting Checked fires ESManagementcheckBox_CheckedChanged,
             // which reads the delays and threshold back from the UPS to rebuild both combos. That
@@ -979,20 +979,20 @@ namespace PowerChuteCS
                             SetGreenMode(true);
                         }
                         int turnOffDelay = 0, turnOnDelay = 0;
-                        if (ESTurnOffComboBox.SelectedIndex == 0) //Minutes
+                        if (ESTurnOffComboBox.SelectedIndex == UIHelper.GREEN_MINUTES_INDEX) //Minutes
                         {
                             // Minutes are converted to seconds, so "20" with minutes selected
                             // writes 1200.
-                            turnOffDelay = Convert.ToInt32(ESTurnOffRichTextBox.Text) * 60;
+                            turnOffDelay = Convert.ToInt32(ESTurnOffRichTextBox.Text) * UIHelper.SIXTY_SECONDS;
                         }
                         else
                         {
                             turnOffDelay = Convert.ToInt32(ESTurnOffRichTextBox.Text);
                         }
 
-                        if (ESTurnOnComboBox.SelectedIndex == 0) //Minutes
+                        if (ESTurnOnComboBox.SelectedIndex == UIHelper.GREEN_MINUTES_INDEX) //Minutes
                         {
-                            turnOnDelay = Convert.ToInt32(ESTurnOnRichTextBox.Text) * 60;
+                            turnOnDelay = Convert.ToInt32(ESTurnOnRichTextBox.Text) * UIHelper.SIXTY_SECONDS;
                         }
                         else
                         {
@@ -1096,28 +1096,28 @@ namespace PowerChuteCS
                 // its message and returns.
                 if (IsNumeric(ESTurnOffRichTextBox.Text) && IsNumeric(ESTurnOnRichTextBox.Text))
                 {
-                    if (ESTurnOffComboBox.SelectedIndex == 0 && ((Convert.ToInt32(ESTurnOffRichTextBox.Text) < 1) || (Convert.ToInt32(ESTurnOffRichTextBox.Text) > GetMaxSupportedTurnOffDelayValue() / 60)))
+                    if (ESTurnOffComboBox.SelectedIndex == UIHelper.GREEN_MINUTES_INDEX && ((Convert.ToInt32(ESTurnOffRichTextBox.Text) < 1) || (Convert.ToInt32(ESTurnOffRichTextBox.Text) > GetMaxSupportedTurnOffDelayValue() / UIHelper.SIXTY_SECONDS)))
                     {
-                        MessageBoxAfterValidation(0, 0);
+                        MessageBoxAfterValidation(UIHelper.GREEN_MINUTES_INDEX, UIHelper.GREEN_TURN_OFF_VALIDATION);
                         return;
                     }
-                    else if (1 == ESTurnOffComboBox.SelectedIndex && ((Convert.ToInt32(ESTurnOffRichTextBox.Text) < 1) || (Convert.ToInt32(ESTurnOffRichTextBox.Text) > GetMaxSupportedTurnOffDelayValue())))
+                    else if (UIHelper.GREEN_SECONDS_INDEX == ESTurnOffComboBox.SelectedIndex && ((Convert.ToInt32(ESTurnOffRichTextBox.Text) < 1) || (Convert.ToInt32(ESTurnOffRichTextBox.Text) > GetMaxSupportedTurnOffDelayValue())))
                     {
-                        MessageBoxAfterValidation(1, 0);
+                        MessageBoxAfterValidation(UIHelper.GREEN_SECONDS_INDEX, UIHelper.GREEN_TURN_OFF_VALIDATION);
                         return;
                     }
-                    else if (ESTurnOnComboBox.SelectedIndex == 0 && ((Convert.ToInt32(ESTurnOnRichTextBox.Text) < 1) || (Convert.ToInt32(ESTurnOnRichTextBox.Text) > GetMaxSupportedTurnOnDelayValue() / 60)))
+                    else if (ESTurnOnComboBox.SelectedIndex == UIHelper.GREEN_MINUTES_INDEX && ((Convert.ToInt32(ESTurnOnRichTextBox.Text) < 1) || (Convert.ToInt32(ESTurnOnRichTextBox.Text) > GetMaxSupportedTurnOnDelayValue() / UIHelper.SIXTY_SECONDS)))
                     {
                         // This is set to false before the message so that focus goes to the
                         // turn-on box.
                         turnOffOrTurnOnValidate = false;
-                        MessageBoxAfterValidation(0, 1);
+                        MessageBoxAfterValidation(UIHelper.GREEN_MINUTES_INDEX, UIHelper.GREEN_TURN_ON_VALIDATION);
                         return;
                     }
-                    else if (1 == ESTurnOnComboBox.SelectedIndex && ((Convert.ToInt32(ESTurnOnRichTextBox.Text) < 1) || (Convert.ToInt32(ESTurnOnRichTextBox.Text) > GetMaxSupportedTurnOnDelayValue())))
+                    else if (UIHelper.GREEN_SECONDS_INDEX == ESTurnOnComboBox.SelectedIndex && ((Convert.ToInt32(ESTurnOnRichTextBox.Text) < 1) || (Convert.ToInt32(ESTurnOnRichTextBox.Text) > GetMaxSupportedTurnOnDelayValue())))
                     {
                         turnOffOrTurnOnValidate = false;
-                        MessageBoxAfterValidation(1, 1);
+                        MessageBoxAfterValidation(UIHelper.GREEN_SECONDS_INDEX, UIHelper.GREEN_TURN_ON_VALIDATION);
                         return;
                     }
                 }
@@ -1128,25 +1128,25 @@ namespace PowerChuteCS
                     if (!IsNumeric(ESTurnOffRichTextBox.Text))
                     {
                         turnOffOrTurnOnValidate = true;
-                        MessageBoxAfterValidation(ESTurnOffComboBox.SelectedIndex, 0);
+                        MessageBoxAfterValidation(ESTurnOffComboBox.SelectedIndex, UIHelper.GREEN_TURN_OFF_VALIDATION);
                         return;
                     }
-                    else if (ESTurnOffComboBox.SelectedIndex == 0 && ((Convert.ToInt32(ESTurnOffRichTextBox.Text) < 1) || (Convert.ToInt32(ESTurnOffRichTextBox.Text) > GetMaxSupportedTurnOffDelayValue() / 60)))
+                    else if (ESTurnOffComboBox.SelectedIndex == UIHelper.GREEN_MINUTES_INDEX && ((Convert.ToInt32(ESTurnOffRichTextBox.Text) < 1) || (Convert.ToInt32(ESTurnOffRichTextBox.Text) > GetMaxSupportedTurnOffDelayValue() / UIHelper.SIXTY_SECONDS)))
                     {
                         turnOffOrTurnOnValidate = true;
-                        MessageBoxAfterValidation(0, 0);
+                        MessageBoxAfterValidation(UIHelper.GREEN_MINUTES_INDEX, UIHelper.GREEN_TURN_OFF_VALIDATION);
                     }
-                    else if (1 == ESTurnOffComboBox.SelectedIndex && ((Convert.ToInt32(ESTurnOffRichTextBox.Text) < 1) || (Convert.ToInt32(ESTurnOffRichTextBox.Text) > GetMaxSupportedTurnOffDelayValue())))
+                    else if (UIHelper.GREEN_SECONDS_INDEX == ESTurnOffComboBox.SelectedIndex && ((Convert.ToInt32(ESTurnOffRichTextBox.Text) < 1) || (Convert.ToInt32(ESTurnOffRichTextBox.Text) > GetMaxSupportedTurnOffDelayValue())))
                     {
                         turnOffOrTurnOnValidate = true;
-                        MessageBoxAfterValidation(1, 0);
+                        MessageBoxAfterValidation(UIHelper.GREEN_SECONDS_INDEX, UIHelper.GREEN_TURN_OFF_VALIDATION);
                     }
                     else
                     {
                         // Reaching this branch means the turn-off box is numeric and in range, so
                         // the turn-on box is the non-numeric one.
                         turnOffOrTurnOnValidate = false;
-                        MessageBoxAfterValidation(ESTurnOnComboBox.SelectedIndex, 1);
+                        MessageBoxAfterValidation(ESTurnOnComboBox.SelectedIndex, UIHelper.GREEN_TURN_ON_VALIDATION);
                     }
                     return;
                 }
@@ -1193,28 +1193,28 @@ namespace PowerChuteCS
             int turnOffDelayMins = GetMaxSupportedTurnOffDelayValue();
             int turnOnDelayMins = GetMaxSupportedTurnOnDelayValue();
 
-            if (0 == selectedIndex)
+            if (UIHelper.GREEN_MINUTES_INDEX == selectedIndex)
             {
                 validationMessage = ES_resourceManager.GetString("IDS_CONFIG_ES_MINS_DELAY_VALIDATION_MSG");
-                if (0 == turnOffOrTurnOnControl)
+                if (UIHelper.GREEN_TURN_OFF_VALIDATION == turnOffOrTurnOnControl)
                 {
                     // The minutes message shows the UPS maximum divided by 60 (truncated), the
                     // same limit used in validation.
-                    messageToShow = String.Format(validationMessage, (GetMaxSupportedTurnOffDelayValue() / 60));
+                    messageToShow = String.Format(validationMessage, (GetMaxSupportedTurnOffDelayValue() / UIHelper.SIXTY_SECONDS));
                 }
-                else if (1 == turnOffOrTurnOnControl)
+                else if (UIHelper.GREEN_TURN_ON_VALIDATION == turnOffOrTurnOnControl)
                 {
-                    messageToShow = String.Format(validationMessage, (GetMaxSupportedTurnOnDelayValue() / 60));   
+                    messageToShow = String.Format(validationMessage, (GetMaxSupportedTurnOnDelayValue() / UIHelper.SIXTY_SECONDS));   
                 }
             }
             else
             {
                 validationMessage = ES_resourceManager.GetString("IDS_CONFIG_ES_SECS_DELAY_VALIDATION_MSG");
-                if (0 == turnOffOrTurnOnControl)
+                if (UIHelper.GREEN_TURN_OFF_VALIDATION == turnOffOrTurnOnControl)
                 {
                     messageToShow = String.Format(validationMessage, GetMaxSupportedTurnOffDelayValue());
                 }
-                else if (1 == turnOffOrTurnOnControl)
+                else if (UIHelper.GREEN_TURN_ON_VALIDATION == turnOffOrTurnOnControl)
                 {
                     messageToShow = String.Format(validationMessage, GetMaxSupportedTurnOnDelayValue());
                 }
@@ -1271,16 +1271,16 @@ namespace PowerChuteCS
             // while it is hidden.
             switch (ESThresholdComboBox.SelectedIndex)
             {
-                case 0: //Default
-                    SetThresholdValue(greenModeTypeOneThresholdData[0]); //10
+                case UIHelper.GREEN_ONE_THRESHOLD_10_INDEX: //Default
+                    SetThresholdValue(greenModeTypeOneThresholdData[UIHelper.GREEN_ONE_THRESHOLD_10_INDEX]); //10
                     break;
 
-                case 1: //Maximum
-                    SetThresholdValue(greenModeTypeOneThresholdData[1]); //25
+                case UIHelper.GREEN_ONE_THRESHOLD_25_INDEX: //Maximum
+                    SetThresholdValue(greenModeTypeOneThresholdData[UIHelper.GREEN_ONE_THRESHOLD_25_INDEX]); //25
                     break;
 
-                case 2: //Minimum
-                    SetThresholdValue(greenModeTypeOneThresholdData[2]); //60
+                case UIHelper.GREEN_ONE_THRESHOLD_60_INDEX: //Minimum
+                    SetThresholdValue(greenModeTypeOneThresholdData[UIHelper.GREEN_ONE_THRESHOLD_60_INDEX]); //60
                     break;
 
                 default: //Custom
@@ -1299,32 +1299,32 @@ namespace PowerChuteCS
             // numeric up-down value.
             switch (ESThresholdComboBox.SelectedIndex)
             {
-                case 0: //Default                    
-                    SetThresholdValue(greenModeTypeTwoThresholdData[0]); //10
+                case UIHelper.GREEN_TWO_THRESHOLD_10_INDEX: //Default                    
+                    SetThresholdValue(greenModeTypeTwoThresholdData[UIHelper.GREEN_TWO_THRESHOLD_10_INDEX]); //10
                     break;
 
-                case 1: //Maximum                    
-                    SetThresholdValue(greenModeTypeTwoThresholdData[1]); //15
+                case UIHelper.GREEN_TWO_THRESHOLD_15_INDEX: //Maximum                    
+                    SetThresholdValue(greenModeTypeTwoThresholdData[UIHelper.GREEN_TWO_THRESHOLD_15_INDEX]); //15
                     break;
 
-                case 2:                     
-                    SetThresholdValue(greenModeTypeTwoThresholdData[2]); //20
+                case UIHelper.GREEN_TWO_THRESHOLD_20_INDEX:                     
+                    SetThresholdValue(greenModeTypeTwoThresholdData[UIHelper.GREEN_TWO_THRESHOLD_20_INDEX]); //20
                     break;
 
-                case 3:                     
-                    SetThresholdValue(greenModeTypeTwoThresholdData[3]); //25
+                case UIHelper.GREEN_TWO_THRESHOLD_25_INDEX:                     
+                    SetThresholdValue(greenModeTypeTwoThresholdData[UIHelper.GREEN_TWO_THRESHOLD_25_INDEX]); //25
                     break;
 
-                case 4:                    
-                    SetThresholdValue(greenModeTypeTwoThresholdData[4]); //30
+                case UIHelper.GREEN_TWO_THRESHOLD_30_INDEX:                    
+                    SetThresholdValue(greenModeTypeTwoThresholdData[UIHelper.GREEN_TWO_THRESHOLD_30_INDEX]); //30
                     break;
 
-                case 5:                                        
-                    SetThresholdValue(greenModeTypeTwoThresholdData[5]); //40
+                case UIHelper.GREEN_TWO_THRESHOLD_40_INDEX:                                        
+                    SetThresholdValue(greenModeTypeTwoThresholdData[UIHelper.GREEN_TWO_THRESHOLD_40_INDEX]); //40
                     break;
 
-                case 6:                     
-                    SetThresholdValue(greenModeTypeTwoThresholdData[6]);  //50
+                case UIHelper.GREEN_TWO_THRESHOLD_50_INDEX:                     
+                    SetThresholdValue(greenModeTypeTwoThresholdData[UIHelper.GREEN_TWO_THRESHOLD_50_INDEX]);  //50
                     break;
 
                 default: //Custom                    
@@ -1379,8 +1379,8 @@ namespace PowerChuteCS
                     // enables all buttons. Callers loading from the UPS follow with
                     // UpdateCustomDealyValues, which sets the real units and clears the flag
                     // again.
-                    ESTurnOffComboBox.SelectedIndex = 0;
-                    ESTurnOnComboBox.SelectedIndex = 0;
+                    ESTurnOffComboBox.SelectedIndex = UIHelper.GREEN_MINUTES_INDEX;
+                    ESTurnOnComboBox.SelectedIndex = UIHelper.GREEN_MINUTES_INDEX;
                     setControlsVisible(true);
                     setTextControlVisibility(false);
                     setComboBoxVisibility(true);
@@ -1609,7 +1609,7 @@ namespace PowerChuteCS
             {
                 // Index 3 is the custom item for type one and index 7 for type two, because custom
                 // is added last in ThresholdSettingOnScreenLoad.
-                if (3 == ESThresholdComboBox.SelectedIndex) //Custom selection - Last item
+                if (UIHelper.GREEN_ONE_CUSTOM_INDEX == ESThresholdComboBox.SelectedIndex) //Custom selection - Last item
                 {
                     PositionHelpUIElementsBelow();
                     EnableDisableCustomThresholdUIElements(true);
@@ -1622,7 +1622,7 @@ namespace PowerChuteCS
             }
             else if (greenModeType == UIHelper.GREEN_MODE_TYPE_TWO) //Type Two
             {
-                if (7 == ESThresholdComboBox.SelectedIndex) //Custom selection - Last item
+                if (UIHelper.GREEN_TWO_CUSTOM_INDEX == ESThresholdComboBox.SelectedIndex) //Custom selection - Last item
                 {
                     PositionHelpUIElementsBelow();
                     EnableDisableCustomThresholdUIElements(true);
@@ -1682,7 +1682,7 @@ namespace PowerChuteCS
                             // and restoring the old value keeps the configured delay for later
                             // idle cycles.
                             int turnOnDelay = MainFrame.GetUIControlObject().MGDGetGreenModeTurnOnDelay();
-                            MainFrame.GetUIControlObject().MGDSetGreenModeTurnOnDelay(0);  
+                            MainFrame.GetUIControlObject().MGDSetGreenModeTurnOnDelay(UIHelper.TURN_ON_DEVICES_IMMEDIATELY_DELAY);  
                             MainFrame.GetUIControlObject().MGDSetGreenModeTurnOnDelay(turnOnDelay);
                         }
                         else
