@@ -318,7 +318,7 @@ namespace PowerChuteCS
 
                 // Only '0'..'9' (48..57), backspace (8) and the separator pass. Any other key is
                 // turned into '\0' so the box ignores it.
-                if (((Convert.ToInt32(e.KeyChar) < 48) || (Convert.ToInt32(e.KeyChar) > 57)) && (e.KeyChar != 8) && (e.KeyChar != currentLocaleDecimalSeparator.ToCharArray()[0]))
+                if (((Convert.ToInt32(e.KeyChar) < UIHelper.CHARACTER_CODE_EQUIVALENT_OF_NUMBER_0_KEY) || (Convert.ToInt32(e.KeyChar) > UIHelper.CHARACTER_CODE_EQUIVALENT_OF_NUMBER_9_KEY)) && (e.KeyChar != UIHelper.CHARACTER_CODE_EQUIVALENT_OF_BACKSPACE_KEY) && (e.KeyChar != currentLocaleDecimalSeparator.ToCharArray()[0]))
                 {
                     e.KeyChar = Convert.ToChar(Keys.None);
 
@@ -366,13 +366,13 @@ namespace PowerChuteCS
 
                 if (text.Contains(delimiter))
                 {
-                    if ((blnIsTextSelected == false && text.Length <= 7) || (blnIsTextSelected))
+                    if ((blnIsTextSelected == false && text.Length <= UIHelper.MAX_ALLOWED_TEXT_LENGTH) || (blnIsTextSelected))
                     {
                         string[] splitStr = text.Split(delimiter.ToCharArray()[0]);
 
                         // With a single separator, the sum equals the text length. splitStr[1]
                         // exists because the text contains the delimiter.
-                        if ((splitStr[1].Length <= 2  && (splitStr[0].Length + splitStr[1].Length + 1) <= 7) || blnIsTextSelected)
+                        if ((splitStr[1].Length <= UIHelper.MAX_ALLOWED_TEXT_LENGTH_AFTER_DELIMITER  && (splitStr[0].Length + splitStr[1].Length + 1) <= UIHelper.MAX_ALLOWED_TEXT_LENGTH) || blnIsTextSelected)
                         {
                             blnResult = true;
                         }
@@ -388,7 +388,7 @@ namespace PowerChuteCS
                 }
                 else
                 {
-                    if ((text.Length <= 7) || blnIsTextSelected)
+                    if ((text.Length <= UIHelper.MAX_ALLOWED_TEXT_LENGTH) || blnIsTextSelected)
                     {
                         blnResult = true;
                     }
