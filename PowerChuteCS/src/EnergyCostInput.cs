@@ -417,19 +417,19 @@ namespace PowerChuteCS
             {
                 // useUserOverride false gives the culture's stock number settings. The new
                 // instance is writable, so the changes below do not touch CurrentCulture.
-                NumberFormatInfo nf1 = (new CultureInfo(CultureInfo.CurrentCulture.ToString(), false)).NumberFormat;
-                nf1.NumberDecimalSeparator = seperator;
+                NumberFormatInfo numberFormat = (new CultureInfo(CultureInfo.CurrentCulture.ToString(), false)).NumberFormat;
+                numberFormat.NumberDecimalSeparator = seperator;
                 // No group separator, so the text holds only digits and the separator, as KeyPress
                 // allows.
-                nf1.NumberGroupSeparator = "";
+                numberFormat.NumberGroupSeparator = "";
                 // A default string form of 8 or more characters drops the decimals. For example,
                 // 12345.67 (8 chars) becomes "12346". Otherwise the culture's default decimal
                 // digits apply.
                 if (!(energyCost.ToString().Length < 8))
                 {
-                    nf1.NumberDecimalDigits = 0;
+                    numberFormat.NumberDecimalDigits = 0;
                 }
-                CostString = energyCost.ToString("N", nf1);
+                CostString = energyCost.ToString("N", numberFormat);
 
             }
             catch (ArgumentNullException e)
