@@ -73,7 +73,7 @@ namespace PowerChuteCS
         /// <summary>
         /// Pounds per kilogram: 1 kg × 2.20462262 = 2.20 lb.
         /// </summary>
-        private const double DALDARA_POUNDS_EQUIVALENT_TO_KMS = 2.20462262;
+        private const double DALDARA_POUNDS_EQUIVALENT_TO_KGS = 2.20462262;
         private const double DALDARA_MAXIMUM_OUNCES_IN_ONE_POUND = 16.0;
         private const int DALDARA_MAXIMUM_MINS_IN_ONE_HOUR = 60;
         private const int DALDARA_MAXIMUM_HOURS_IN_ONE_DAY = 24;
@@ -379,7 +379,7 @@ namespace PowerChuteCS
                 else
                 {
                     //Convert KiloGram to Pound
-                    double valueInPounds = updatedLogData.CarbonEmission * DALDARA_POUNDS_EQUIVALENT_TO_KMS;
+                    double valueInPounds = updatedLogData.CarbonEmission * DALDARA_POUNDS_EQUIVALENT_TO_KGS;
 
                     // Below 1 lb the value is shown as whole ounces. For example, 0.3 kg is 0.661
                     // lb; times 16 that is 10.58, shown as "11". The US threshold is lower than
