@@ -366,7 +366,7 @@ namespace PowerChuteCS
                         // Because "{0:0}" rounds, 0.9996 kg gives "1000".
                         carbonEmissionMsg = EU_resourceManager.GetString("IDS_EU_CO2_MSG_IN_GRAMS");
                         formatCarbonEmission = String.Format(
-                            carbonEmissionMsg, String.Format("{0:0}", updatedLogData.CarbonEmission * 1000));
+                            carbonEmissionMsg, String.Format("{0:0}", updatedLogData.CarbonEmission * UIHelper.DALDARA_KGS_TO_GRAMS));
                     }
                     else
                     {
