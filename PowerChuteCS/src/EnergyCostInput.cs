@@ -230,7 +230,7 @@ namespace PowerChuteCS
                 EnergyUsageWrapper.UpdateCostPerUnitPower(cost);
                 // Refreshes the calling panel after the backend update so it reads the new cost.
                 parentCrossReference.UpdateCostConfigField();
-                parentCrossReference.PSComboBox_SelectedIndexChanged(this, EventArgs.Empty);
+                parentCrossReference.MSEUComboBox_SelectedIndexChanged(this, EventArgs.Empty);
                 DialogResult = System.Windows.Forms.DialogResult.OK;
 
                 RegistryHandler handler = RegistryHandler.GetRegistryHandlerInstance();

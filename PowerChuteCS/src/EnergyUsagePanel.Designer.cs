@@ -240,7 +240,7 @@ namespace PowerChuteCS
             this.MSEUComboBox.Size = new System.Drawing.Size(114, 23);
             this.MSEUComboBox.TabIndex = 63;
             this.MSEUComboBox.TabStop = false;
-            this.MSEUComboBox.SelectedIndexChanged += new System.EventHandler(this.PSComboBox_SelectedIndexChanged);
+            this.MSEUComboBox.SelectedIndexChanged += new System.EventHandler(this.MSEUComboBox_SelectedIndexChanged);
             // 
             // MSEUViewEnergyUsageLabel
             // 

@@ -575,7 +575,7 @@ namespace PowerChuteCS
 
         #region Event Handlers
 
-        internal void PSComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        internal void MSEUComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
